@@ -25,12 +25,5 @@ namespace AdvFrameIllustrator
     {
         void Draw(Graphics provided_graphics);
     }
-    /// <summary>
-    /// Interface for message.
-    /// </summary>
-    public interface IAdvFrameIllustratorMessage
-    {
-        string GetMessage(int provided_index);
-    }
 
 }
