@@ -69,6 +69,18 @@ namespace AdvFrameTests
         }
 
         /// <summary>
+        /// Answers a folder dialog with provided_folder, or cancels it when that is null.
+        /// </summary>
+        public static Func<bool> AnswerFolderDialog(string provided_folder)
+        {
+            return Answer("DialogForm", form =>
+            {
+                if (null != provided_folder) Get<FolderBrowserDialog>(form, "owner").SelectedPath = provided_folder;
+                form.Controls.OfType<Button>().First(b => (null == provided_folder ? "Cancel" : "OK") == b.Text).PerformClick();
+            });
+        }
+
+        /// <summary>
         /// Answers a file dialog by typing a name into it and pressing its accept button, once
         /// Mono's dialog has finished listing its folder (pressing it earlier hangs).
         /// </summary>

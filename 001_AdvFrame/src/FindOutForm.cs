@@ -155,7 +155,7 @@ namespace AdvFrame
 				int	rt	= 0;
 				try
 				{
-					rt = m_findobjlist.obj.Length;
+					rt = m_findobjlist.Items.Length;
 				}
 				catch
 				{
@@ -209,11 +209,11 @@ namespace AdvFrame
 		void
 		Jump()
 		{
-			// SelectedIndex indexes m_findobjlist.obj directly, relying on GetTitleArray returning
+			// SelectedIndex indexes m_findobjlist.Items directly, relying on GetTitleArray returning
 			// one title per object in the same order.
 			if( 0 < this.LB_FINDOUT.SelectedItems.Count )
 			{
-				AdventureFrameFindObjectClass	obj		=	m_findobjlist.obj[this.LB_FINDOUT.SelectedIndex];
+				AdventureFrameFindObjectClass	obj		=	m_findobjlist.Items[this.LB_FINDOUT.SelectedIndex];
 				((AdvFrameMDIParent)this.Owner).Jump( obj.folderseq , obj.elementseq );
 			}
 		}

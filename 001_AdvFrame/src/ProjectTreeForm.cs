@@ -72,8 +72,7 @@ namespace AdvFrame
         /// </summary>
         public void SetCursor(AdvFrameSeqAddressClass provided_seqaddress)
         {
-            // This is a reference comparison, so a new address with equal values still counts as a
-            // change and triggers a rebuild.
+            // Addresses compare by value, so a new address naming the same place is no change.
             if(m_currentseqaddress != provided_seqaddress)
             {
                 m_currentseqaddress = provided_seqaddress;
@@ -132,23 +131,23 @@ namespace AdvFrame
 
             AdvFrameMessengerClass msg = new AdvFrameMessengerClass(m_settings.language, "constant");
 
-            this.Text = msg[(int)AdvFrameMessengerClass.constantmessage.Projectviwindow];
+            this.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormTitle];
 
-            フォルダFToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Folder];
-            フォルダ追加AToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Addfolder];
-            フォルダ削除DToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Deletefolder];
+            フォルダFToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormFolderContextMenuTitle];
+            フォルダ追加AToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormFolderAddContextMenuTitle];
+            フォルダ削除DToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormFolderDeleteContextMenuTitle];
 
-            ページPToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Element];
-            ページ追加AToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Addelement];
-            ページ削除DToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Deleteelement];
+            ページPToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormPageContextMenuTitle];
+            ページ追加AToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormPageAddContextMenuTitle];
+            ページ削除DToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormPageDeleteContextMenuTitle];
 
-            名前の変更MToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Rename];
-            並べ替えSToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Reorder];
-            コピーCToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Copy];
-            貼り付けPToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_Paste];
-            selectStyleYToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_SelectStyle];
+            名前の変更MToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormModifyNameContextMenuTitle];
+            並べ替えSToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormSortContextMenuTitle];
+            コピーCToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormCopyContextMenuTitle];
+            貼り付けPToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormPasteContextMenuTitle];
+            selectStyleYToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormSelectStyleContextMenuTitle];
 
-            changeRootToolStripMenuItem.Text = msg[(int)AdvFrameMessengerClass.constantmessage.PMenu_ChengeRoot];
+            changeRootToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectTreeFormChangeRootContextMenuTitle];
         }
 
         private void ProjectTreeForm_Load(object sender, EventArgs e)
@@ -452,7 +451,7 @@ namespace AdvFrame
 
             ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
 
-            ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.AddFolder);
+            ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.NewFolderCreated);
 
 			this.SetCursor(new AdvFrameSeqAddressClass(0, folderseq, elementseq));
         }
@@ -463,7 +462,7 @@ namespace AdvFrame
             // status message.
             if(1 >= m_project.folderlist.folder.Length)
             {
-                ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.RemainFolder);
+                ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.AfterAllProjectNeedsOneFolder);
 
                 return;
             }
@@ -481,7 +480,7 @@ namespace AdvFrame
 
                     // When other content still refers to this folder, the user must confirm, and
                     // those references are removed through the owner before the folder itself.
-                    if(null != findobjlist.obj)
+                    if(null != findobjlist.Items)
                     {
                         if(false == this.ConfirmDelete())
                         {
@@ -506,7 +505,7 @@ namespace AdvFrame
 
                     ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
                     ((AdvFrameMDIParent)(this.Owner)).ClearFindOut();
-                    ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.DeleteFolder);
+                    ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.FolderDeleted);
 
                     break;
             }
@@ -534,7 +533,7 @@ namespace AdvFrame
                     m_project = m_project + folder;
 
                     ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
-                    ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.AddFolder);
+                    ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.NewPageCreated);
 
 					this.SetCursor(new AdvFrameSeqAddressClass(0, folder.seq, element.seq));
 
@@ -557,14 +556,14 @@ namespace AdvFrame
                     // A folder must keep at least one page, so deleting its last page is refused.
                     if(1 >= folder.elementlist.element.Length)
                     {
-                        ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.RemainElement);
+                        ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.AfterAllFolderNeedsOnePage);
 
                         return;
                     }
 
 					AdventureFrameFindObjectListClass findobjlist = ((AdvFrameMDIParent)(this.Owner)).FindRelation(folder.seq, element.seq);
 
-                    if(null != findobjlist.obj)
+                    if(null != findobjlist.Items)
                     {
                         if(false == this.ConfirmDelete())
                         {
@@ -589,7 +588,7 @@ namespace AdvFrame
 
                     ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
                     ((AdvFrameMDIParent)(this.Owner)).ClearFindOut();
-                    ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.DeleteElement);
+                    ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.PageDeleted);
 
                     break;
             }
@@ -601,7 +600,7 @@ namespace AdvFrame
         private bool ConfirmDelete()
         {
             AdvFrameMessengerClass msg = new AdvFrameMessengerClass(m_settings.language, "constant");
-            string message = msg[(int)AdvFrameMessengerClass.constantmessage.CannotCancel];
+            string message = msg[AdvFrameConstantMessageClass.TargetOfDeletionIsLinked];
             string caption = ((AdvFrameMDIParent)(this.Owner)).Text;
 
             if(DialogResult.No == MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
@@ -690,7 +689,7 @@ namespace AdvFrame
 
                     ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
 
-                    ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.Rename);
+                    ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.NameUpdated);
                 }
             }
         }
@@ -851,7 +850,7 @@ namespace AdvFrame
                 return;
             }
 
-            ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.CopyEdit);
+            ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.Copied);
         }
 
         private void 貼り付けPToolStripMenuItem_Click(object sender, EventArgs e)
@@ -910,7 +909,7 @@ namespace AdvFrame
             if(true == paste)
             {
                 ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
-                ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.Paste);
+                ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.Pasted);
 
                 this.SetCursor(cursoraddress);
             }
@@ -981,7 +980,7 @@ namespace AdvFrame
             m_project = new AdvProjectClass(m_project.rootfolder, ((AdvFrameMDIParent)(this.Owner)).SelectStyle(), m_project.projectname, m_project.folderlist);
 
             ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
-            ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.SelectStyle);
+            ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.StyleChanged);
 
             // The first call passes a cleared address so the second, normal address always differs
             // and forces a tree rebuild showing the new style label.
@@ -1053,7 +1052,7 @@ namespace AdvFrame
                         m_project = new AdvProjectClass(folder, m_project.stylesheet, m_project.projectname, m_project.folderlist);
 
                         ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
-                        ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.ChangeRoot);
+                        ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.RootChanged);
 
                         // The cleared address forces a rebuild so the status label shows the new
                         // root folder.
@@ -1072,7 +1071,7 @@ namespace AdvFrame
                         m_project = projectsaveentity;
 
                         ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
-                        ((AdvFrameMDIParent)(this.Owner)).LogOut((int)AdvFrameMessengerClass.statusmessage.CannotChangeRoot);
+                        ((AdvFrameMDIParent)(this.Owner)).LogOut(AdvFrameLogMessageClass.ChangingRootFailed);
 
                         this.SetCursor(new AdvFrameSeqAddressClass(0));
                     }

@@ -135,7 +135,7 @@ namespace AdvFrame
 
 								AdventureFrameFindObjectClass	tmpobj	=	new AdventureFrameFindObjectClass( folderseq , elementseq , element );
 								// Items are appended in result order, so a list box row index
-								// equals the index into m_nextlist.obj.
+								// equals the index into m_nextlist.Items.
 								m_nextlist	+= tmpobj;
 							}
 						}
@@ -225,11 +225,11 @@ namespace AdvFrame
 		void
 		PrevJump()
 		{
-			// The SelectedIndex is used straight as an index into m_prevlist.obj, so the list box
+			// The SelectedIndex is used straight as an index into m_prevlist.Items, so the list box
 			// rows must stay in the same order as that array.
 			if( 0 < this.LB_PREV.SelectedItems.Count )
 			{
-				AdventureFrameFindObjectClass	obj		=	m_prevlist.obj[this.LB_PREV.SelectedIndex];
+				AdventureFrameFindObjectClass	obj		=	m_prevlist.Items[this.LB_PREV.SelectedIndex];
 				((AdvFrameMDIParent)this.Owner).SetCursor( new AdvFrameSeqAddressClass( 0 , obj.folderseq , obj.elementseq ) );
 			}
 		}
@@ -257,10 +257,10 @@ namespace AdvFrame
 		void
 		NextJump()
 		{
-			// Same rule as PrevJump: row position maps one to one onto m_nextlist.obj.
+			// Same rule as PrevJump: row position maps one to one onto m_nextlist.Items.
 			if( 0 < this.LB_NEXT.SelectedItems.Count )
 			{
-				AdventureFrameFindObjectClass	obj		=	m_nextlist.obj[this.LB_NEXT.SelectedIndex];
+				AdventureFrameFindObjectClass	obj		=	m_nextlist.Items[this.LB_NEXT.SelectedIndex];
 				((AdvFrameMDIParent)this.Owner).SetCursor( new AdvFrameSeqAddressClass( 0 , obj.folderseq , obj.elementseq ) );
 			}
 		}

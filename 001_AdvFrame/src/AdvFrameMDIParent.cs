@@ -1,0 +1,413 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using AdvFrame.AdvFrameDefinition;
+using AdvFrame.AdvFrameLog;
+
+namespace AdvFrame
+{
+    /// <summary>
+    /// Main window: holds the project, the cursor and the settings, and joins the project tree,
+    /// the document window and the relation window.
+    /// </summary>
+    public partial class AdvFrameMDIParent : Form
+    {
+        /// <summary>
+        /// Licence file kept beside the program.
+        /// </summary>
+        public const string LicenseFileName = "AdventureFrame.lic";
+
+        private AdventureFrameSettingsClass m_settings;
+        private AdvProjectClass m_project;
+        private AdvFrameSeqAddressClass m_seqaddress;
+        private AdvFrameLogListClass m_loglist;
+        private string m_exclusivefile;
+
+        private ProjectTreeForm m_projecttree;
+        private DocumentForm m_document;
+        private RelationForm m_relation;
+
+        public AdvProjectClass project
+        {
+            get { return m_project; }
+        }
+
+        /// <summary>
+        /// Folder of the images the pages show.
+        /// </summary>
+        public string imagefolder
+        {
+            get { return m_project.rootfolder + @"\images"; }
+        }
+
+        /// <summary>
+        /// "categoryisfilename" opens the project file provided_value; "categoryisrootfolder" asks
+        /// for a root folder and makes a new project there. A cancelled folder dialog or a locked
+        /// project throws AdventureFrameException("SAFE_END").
+        /// </summary>
+        public AdvFrameMDIParent(string provided_category, string provided_value)
+        {
+            InitializeComponent();
+
+            m_settings = new AdventureFrameSettingsClass(AdventureFrameSettingsClass.English, AdventureFrameSettingsClass.Utf8, 5, 1, false, new Font(FontFamily.GenericSansSerif, 9.0f), Color.Black, 3);
+            m_loglist = new AdvFrameLogListClass();
+            m_exclusivefile = "";
+
+            AdvProjectClass newproject = null;
+            int logindex = AdvFrameLogMessageClass.FileLoaded;
+            switch (provided_category)
+            {
+                case "categoryisfilename":
+                    newproject = new AdvProjectClass(provided_value);
+                    break;
+                case "categoryisrootfolder":
+                    string folder = RootFolder();
+                    if ("" == folder)
+                    {
+                        throw new AdventureFrameException("SAFE_END");
+                    }
+                    newproject = NewProject(folder);
+                    logindex = AdvFrameLogMessageClass.NewProjectCreated;
+                    break;
+            }
+            if (false == OpenProject(newproject))
+            {
+                throw new AdventureFrameException("SAFE_END");
+            }
+
+            m_projecttree = new ProjectTreeForm(m_project);
+            m_projecttree.Owner = this;
+            m_relation = new RelationForm(m_project, null, null);
+            m_relation.Owner = this;
+            m_document = new DocumentForm(null);
+            m_document.MdiParent = this;
+
+            ReflectSettings();
+            ReflectProject(FirstAddress());
+            LogOut(logindex);
+        }
+
+        /// <summary>
+        /// The licence is checked before any window is shown; without it the program ends.
+        /// </summary>
+        private void AdvFrameMDIParent_Load(object sender, EventArgs e)
+        {
+            if (false == Certify())
+            {
+                Close();
+                return;
+            }
+            m_projecttree.Show();
+            m_relation.Show();
+            m_document.Show();
+        }
+
+        private bool Certify()
+        {
+            AdvFrameUserLicenseClass license = new AdvFrameUserLicenseClass(Environment.UserName);
+            string licensefile = Path.Combine(Application.StartupPath, LicenseFileName);
+            if (File.Exists(licensefile) && license.CertifyFromFile(licensefile))
+            {
+                return true;
+            }
+            PasswordForm dlg = new PasswordForm(license.id);
+            dlg.ShowDialog();
+            if (license.Certify(dlg.password))
+            {
+                license.Save(licensefile);
+                return true;
+            }
+            return false;
+        }
+
+        private void AdvFrameMDIParent_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            DeleteExclusiveFile();
+        }
+
+        /// <summary>
+        /// A new project with one folder holding one page, as the project tree makes them.
+        /// </summary>
+        private AdvProjectClass NewProject(string provided_rootfolder)
+        {
+            AdvFolderClass folder = new AdvFolderClass(1, 1, "NewFolder", new AdvFxElementListClass());
+            folder = folder + new AdvFxElementClass(1, 1, "NewTitle", m_settings.newlevel, false, new ActionElementListClass(), new ResultElementListClass(), new IllustrationElementListClass(), new OuterLinkElementListClass());
+            return new AdvProjectClass(provided_rootfolder, StylesheetUtilitiClass.Basic, "NewProject") + folder;
+        }
+
+        /// <summary>
+        /// Refuses a project whose lock file exists; otherwise the lock moves to it.
+        /// </summary>
+        private bool OpenProject(AdvProjectClass provided_project)
+        {
+            string exclusivefile = provided_project.rootfolder + Path.DirectorySeparatorChar + provided_project.projectname + ".exc";
+            if (File.Exists(exclusivefile))
+            {
+                AdvFrameMessengerClass msg = new AdvFrameMessengerClass(m_settings.language, AdvFrameMessengerClass.Constant);
+                MessageBox.Show(msg[AdvFrameConstantMessageClass.WarnExclusionMessage], msg[AdvFrameConstantMessageClass.WarnExclusionCaption]);
+                return false;
+            }
+            DeleteExclusiveFile();
+            CreateExclusiveFile(exclusivefile);
+            m_project = provided_project;
+            return true;
+        }
+
+        public void CreateExclusiveFile(string provided_filename)
+        {
+            File.Create(provided_filename).Close();
+            m_exclusivefile = provided_filename;
+        }
+
+        public void DeleteExclusiveFile()
+        {
+            if ("" != m_exclusivefile)
+            {
+                File.Delete(m_exclusivefile);
+                m_exclusivefile = "";
+            }
+        }
+
+        /// <summary>
+        /// The first page of the first folder, or the nearest place above it.
+        /// </summary>
+        private AdvFrameSeqAddressClass FirstAddress()
+        {
+            if (null == m_project.folderlist.folder)
+            {
+                return new AdvFrameSeqAddressClass(0);
+            }
+            AdvFolderClass folder = m_project.folderlist.folder[0];
+            if (null == folder.elementlist.element)
+            {
+                return new AdvFrameSeqAddressClass(0, folder.seq);
+            }
+            return new AdvFrameSeqAddressClass(0, folder.seq, folder.elementlist.element[0].seq);
+        }
+
+        /// <summary>
+        /// Rebuilds the tree for the current project: a cleared address first, so that the tree
+        /// always counts the second one as a change.
+        /// </summary>
+        private void ReflectProject(AdvFrameSeqAddressClass provided_seqaddress)
+        {
+            AdvFrameSeqAddressClass nullseq = new AdvFrameSeqAddressClass(0);
+            nullseq.Clear();
+            SetProject(m_project);
+            m_projecttree.SetCursor(nullseq);
+            m_projecttree.SetCursor(provided_seqaddress);
+        }
+
+        /// <summary>
+        /// The page at the cursor, or null when the cursor is not on a page.
+        /// </summary>
+        private AdvFxElementClass CurrentElement()
+        {
+            if (null == m_seqaddress || AdvFrameSeqAddressClass.ObjectIsElement != m_seqaddress.obj)
+            {
+                return null;
+            }
+            AdvFolderClass folder = m_project.folderlist[m_seqaddress.folderseq];
+            if (null == folder)
+            {
+                return null;
+            }
+            return folder.elementlist[m_seqaddress.elementseq];
+        }
+
+        public void SetProject(AdvProjectClass provided_project)
+        {
+            m_project = provided_project;
+            m_projecttree.SetProject(m_project);
+            m_document.SetElement(CurrentElement());
+            m_relation.SetMembers(m_project, m_seqaddress, CurrentElement());
+        }
+
+        /// <summary>
+        /// Moves the cursor: the document window shows the page there, or none, and the relation
+        /// window and the tree follow.
+        /// </summary>
+        public void SetCursor(AdvFrameSeqAddressClass provided_seqaddress)
+        {
+            m_seqaddress = provided_seqaddress;
+            m_document.SetElement(CurrentElement());
+            m_relation.SetMembers(m_project, m_seqaddress, CurrentElement());
+            m_projecttree.SetCursor(m_seqaddress);
+        }
+
+        /// <summary>
+        /// Replaces the page at the cursor by provided_element.
+        /// </summary>
+        public void SetElement(AdvFxElementClass provided_element)
+        {
+            AdvFolderClass folder = m_project.folderlist[m_seqaddress.folderseq];
+            folder = folder - provided_element;
+            folder = folder + provided_element;
+            m_project = m_project - folder;
+            m_project = m_project + folder;
+            SetProject(m_project);
+        }
+
+        public void Jump(int provided_folderseq, int provided_elementseq)
+        {
+            SetCursor(new AdvFrameSeqAddressClass(0, provided_folderseq, provided_elementseq));
+            LogOut(AdvFrameLogMessageClass.Jumped);
+        }
+
+        /// <summary>
+        /// Adds the "log" text of provided_index to the log and shows it in the status strip.
+        /// </summary>
+        public void LogOut(int provided_index)
+        {
+            AdvFrameMessengerClass msg = new AdvFrameMessengerClass(m_settings.language, AdvFrameMessengerClass.Log);
+            m_loglist += new AdvFrameLogClass(m_loglist.max_seq + 1, msg[provided_index]);
+            toolStripStatusLabel.Text = m_loglist.lastlog.message;
+        }
+
+        /// <summary>
+        /// Gives the settings to every window and sets this window's captions.
+        /// </summary>
+        private void ReflectSettings()
+        {
+            AdvFrameMessengerClass msg = new AdvFrameMessengerClass(m_settings.language, AdvFrameMessengerClass.Constant);
+            this.Text = msg[AdvFrameConstantMessageClass.ApplicationTitle];
+            fileMenu.Text = msg[AdvFrameConstantMessageClass.FileMenuTitle];
+            openToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.OpenMenuTitle];
+            saveToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.SaveMenuTitle];
+            exitToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ExitMenuTitle];
+
+            m_projecttree.ReflectSettings(m_settings);
+            m_document.ReflectSettings(m_settings);
+            m_relation.ReflectSettings(m_settings);
+        }
+
+        /// <summary>
+        /// Asks for a folder; "" when cancelled.
+        /// </summary>
+        public string RootFolder()
+        {
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            dlg.Description = new AdvFrameMessengerClass(m_settings.language, AdvFrameMessengerClass.Constant)[AdvFrameConstantMessageClass.SelectionOfRootFolderDescription];
+            if (DialogResult.OK != dlg.ShowDialog())
+            {
+                return "";
+            }
+            return dlg.SelectedPath;
+        }
+
+        #region members of the later parts
+        public void ResultElementEdit()
+        {
+        }
+
+        public void ResultElementEdit(int provided_index)
+        {
+        }
+
+        public void ResultElementEdit(int[] provided_location, string provided_title)
+        {
+        }
+
+        public void ResultElementDelete(int provided_index)
+        {
+        }
+
+        public void OuterLinkElementEdit()
+        {
+        }
+
+        public void OuterLinkElementEdit(int provided_index)
+        {
+        }
+
+        public void OuterLinkElementDelete(int provided_index)
+        {
+        }
+
+        public IAdvFrameOrder OrderEdit(IAdvFrameOrder provided_list)
+        {
+            return null;
+        }
+
+        public AdventureFrameFindObjectListClass FindRelation(int provided_folderseq)
+        {
+            return new AdventureFrameFindObjectListClass();
+        }
+
+        public AdventureFrameFindObjectListClass FindRelation(int provided_folderseq, int provided_elementseq)
+        {
+            return new AdventureFrameFindObjectListClass();
+        }
+
+        public AdventureFrameFindObjectListClass FindRelation(AdvProjectClass provided_project, int provided_folderseq, int provided_elementseq)
+        {
+            return new AdventureFrameFindObjectListClass();
+        }
+
+        public void DeleteRelation(int provided_folderseq)
+        {
+        }
+
+        public void DeleteRelation(int provided_folderseq, int provided_elementseq)
+        {
+        }
+
+        public void ClearFindOut()
+        {
+        }
+
+        public string SelectStyle()
+        {
+            return m_project.stylesheet;
+        }
+
+        public bool ImportFile(string provided_filename)
+        {
+            return false;
+        }
+
+        public string AdvFrameCapture(string provided_printscreentype)
+        {
+            return "";
+        }
+
+        public void AdvFrameImageExecute(string provided_filename)
+        {
+        }
+        #endregion
+
+        #region menu
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "AdventureFrame (*.afw)|*.afw";
+            if (DialogResult.OK == dlg.ShowDialog(this))
+            {
+                if (OpenProject(new AdvProjectClass(dlg.FileName)))
+                {
+                    ReflectProject(FirstAddress());
+                    LogOut(AdvFrameLogMessageClass.FileLoaded);
+                }
+            }
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                m_project.SaveContents();
+                LogOut(AdvFrameLogMessageClass.FileSaved);
+            }
+            catch (AdventureFrameException)
+            {
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        #endregion
+    }
+}
