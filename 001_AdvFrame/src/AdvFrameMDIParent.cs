@@ -241,12 +241,20 @@ namespace AdvFrame
         /// </summary>
         public void SetElement(AdvFxElementClass provided_element)
         {
-            AdvFolderClass folder = m_project.folderlist[m_seqaddress.folderseq];
+            ReplaceElement(m_seqaddress.folderseq, provided_element);
+            SetProject(m_project);
+        }
+
+        /// <summary>
+        /// The page of that folder with provided_element's seq is replaced by it in the project.
+        /// </summary>
+        private void ReplaceElement(int provided_folderseq, AdvFxElementClass provided_element)
+        {
+            AdvFolderClass folder = m_project.folderlist[provided_folderseq];
             folder = folder - provided_element;
             folder = folder + provided_element;
             m_project = m_project - folder;
             m_project = m_project + folder;
-            SetProject(m_project);
         }
 
         public void Jump(int provided_folderseq, int provided_elementseq)
@@ -296,63 +304,173 @@ namespace AdvFrame
             return dlg.SelectedPath;
         }
 
-        #region members of the later parts
+        #region links and relations
+        /// <summary>
+        /// Adds the link the dialog hands back to the page at the cursor.
+        /// </summary>
+        private void AddResultElement(LinkEditForm provided_dlg)
+        {
+            if (DialogResult.OK == provided_dlg.ShowDialog(this) && null != provided_dlg.result)
+            {
+                SetElement(CurrentElement() + provided_dlg.result);
+                LogOut(AdvFrameLogMessageClass.NewLinkAdded);
+            }
+        }
+
         public void ResultElementEdit()
         {
+            ResultElementListClass resultlist = CurrentElement().resultlist;
+            AddResultElement(new LinkEditForm(m_settings, m_project, resultlist.max_seq + 1, resultlist.max_dispseq + 1));
         }
 
         public void ResultElementEdit(int provided_index)
         {
+            ResultElementClass link = CurrentElement().resultlist.result[provided_index];
+            LinkEditForm dlg = new LinkEditForm(m_settings, m_project, link);
+            if (DialogResult.OK == dlg.ShowDialog(this) && null != dlg.result)
+            {
+                SetElement((CurrentElement() - link) + dlg.result);
+                LogOut(AdvFrameLogMessageClass.LinkUpdated);
+            }
         }
 
+        /// <summary>
+        /// A page dropped from the project tree: provided_location holds its folder and page
+        /// indexes.
+        /// </summary>
         public void ResultElementEdit(int[] provided_location, string provided_title)
         {
+            ResultElementListClass resultlist = CurrentElement().resultlist;
+            AddResultElement(new LinkEditForm(m_settings, m_project, resultlist.max_seq + 1, resultlist.max_dispseq + 1, provided_location, provided_title));
         }
 
         public void ResultElementDelete(int provided_index)
         {
+            AdvFxElementClass element = CurrentElement();
+            SetElement(element - element.resultlist.result[provided_index]);
+            LogOut(AdvFrameLogMessageClass.LinkDeleted);
         }
 
         public void OuterLinkElementEdit()
         {
+            OuterLinkElementListClass outerlinklist = CurrentElement().outerlinklist;
+            OuterLinkEditForm dlg = new OuterLinkEditForm(m_settings, outerlinklist.max_seq + 1, outerlinklist.max_dispseq + 1);
+            if (DialogResult.OK == dlg.ShowDialog(this))
+            {
+                SetElement(CurrentElement() + dlg.result);
+                LogOut(AdvFrameLogMessageClass.OuterLinkAdded);
+            }
         }
 
         public void OuterLinkElementEdit(int provided_index)
         {
+            OuterLinkElementClass outerlink = CurrentElement().outerlinklist.outerlink[provided_index];
+            OuterLinkEditForm dlg = new OuterLinkEditForm(m_settings, outerlink);
+            if (DialogResult.OK == dlg.ShowDialog(this))
+            {
+                SetElement((CurrentElement() - outerlink) + dlg.result);
+                LogOut(AdvFrameLogMessageClass.OuterLinkUpdated);
+            }
         }
 
         public void OuterLinkElementDelete(int provided_index)
         {
+            AdvFxElementClass element = CurrentElement();
+            SetElement(element - element.outerlinklist.outerlink[provided_index]);
+            LogOut(AdvFrameLogMessageClass.OuterLinkDeleted);
         }
 
+        /// <summary>
+        /// The dialog reorders a copy, so the list passed in stays as it is; null on CANCEL.
+        /// </summary>
         public IAdvFrameOrder OrderEdit(IAdvFrameOrder provided_list)
         {
+            // Each list type has a copy constructor taking its own type.
+            OrderEditForm dlg = new OrderEditForm((IAdvFrameOrder)Activator.CreateInstance(provided_list.GetType(), provided_list), m_settings);
+            if (DialogResult.OK == dlg.ShowDialog(this))
+            {
+                return dlg.Order;
+            }
             return null;
         }
 
+        /// <summary>
+        /// The keyword of the finder's "folderseqandelementseq" search for that page.
+        /// </summary>
+        private static string RelationKeyword(int provided_folderseq, int provided_elementseq)
+        {
+            AdventureFrameTransObjectListClass keyword = new AdventureFrameTransObjectListClass();
+            keyword += new AdventureFrameTransObjectClass(AdventureFrameTransObjectUtilityClass.FolderSeq, provided_folderseq.ToString());
+            keyword += new AdventureFrameTransObjectClass(AdventureFrameTransObjectUtilityClass.ElementSeq, provided_elementseq.ToString());
+            return keyword.Serialize();
+        }
+
+        /// <summary>
+        /// The pages whose links lead to any page of that folder.
+        /// </summary>
         public AdventureFrameFindObjectListClass FindRelation(int provided_folderseq)
         {
-            return new AdventureFrameFindObjectListClass();
+            AdventureFrameFindObjectListClass findobjlist = new AdventureFrameFindObjectListClass();
+            AdvFxElementClass[] elements = m_project.folderlist[provided_folderseq].elementlist.element;
+            for (int i = 0; null != elements && i < elements.Length; i++)
+            {
+                AdventureFrameFindObjectListClass found = FindRelation(provided_folderseq, elements[i].seq);
+                for (int j = 0; null != found.Items && j < found.Items.Length; j++)
+                {
+                    findobjlist += found.Items[j];
+                }
+            }
+            return findobjlist;
         }
 
         public AdventureFrameFindObjectListClass FindRelation(int provided_folderseq, int provided_elementseq)
         {
-            return new AdventureFrameFindObjectListClass();
+            return FindRelation(m_project, provided_folderseq, provided_elementseq);
         }
 
+        /// <summary>
+        /// The pages of provided_project whose links lead to that page.
+        /// </summary>
         public AdventureFrameFindObjectListClass FindRelation(AdvProjectClass provided_project, int provided_folderseq, int provided_elementseq)
         {
-            return new AdventureFrameFindObjectListClass();
+            AdventureFrameFindSettingClass setting = new AdventureFrameFindSettingClass(RelationKeyword(provided_folderseq, provided_elementseq), false, false, false, false, false, true);
+            return new AdventureFrameFinderClass(setting).Find(provided_project);
         }
 
+        /// <summary>
+        /// Removes every link that leads to a page of that folder.
+        /// </summary>
         public void DeleteRelation(int provided_folderseq)
         {
+            AdvFxElementClass[] elements = m_project.folderlist[provided_folderseq].elementlist.element;
+            for (int i = 0; null != elements && i < elements.Length; i++)
+            {
+                DeleteRelation(provided_folderseq, elements[i].seq);
+            }
         }
 
+        /// <summary>
+        /// Removes every link that leads to that page.
+        /// </summary>
         public void DeleteRelation(int provided_folderseq, int provided_elementseq)
         {
+            string keyword = RelationKeyword(provided_folderseq, provided_elementseq);
+            AdventureFrameFindObjectListClass found = FindRelation(provided_folderseq, provided_elementseq);
+            for (int i = 0; null != found.Items && i < found.Items.Length; i++)
+            {
+                AdvFxElementClass element = found.Items[i].element;
+                ResultElementClass[] links = element.resultlist.Find(AdventureFrameTransObjectUtilityClass.FolderSeqAndElementSeq, keyword).result;
+                for (int j = 0; j < links.Length; j++)
+                {
+                    element = element - links[j];
+                }
+                ReplaceElement(found.Items[i].folderseq, element);
+            }
+            SetProject(m_project);
         }
+        #endregion
 
+        #region members of the later parts
         public void ClearFindOut()
         {
         }

@@ -759,6 +759,7 @@ namespace AdvFrame
                     if(null != resultfolderlist)
                     {
                         m_project = new AdvProjectClass(m_project.rootfolder, m_project.stylesheet, m_project.projectname, resultfolderlist);
+                        ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
 
                         // The cursor moves to the project because folder indexes have changed and
                         // the old selection may point at a different folder.
@@ -780,6 +781,7 @@ namespace AdvFrame
                         m_project = m_project - folder;
 
                         m_project = m_project + folder;
+                        ((AdvFrameMDIParent)(this.Owner)).SetProject(m_project);
 
                         this.SetCursor(new AdvFrameSeqAddressClass(0, folder.seq));
                     }
