@@ -27,6 +27,7 @@ namespace AdvFrame
         private ProjectTreeForm m_projecttree;
         private DocumentForm m_document;
         private RelationForm m_relation;
+        private FindOutForm m_findout;
 
         public AdvProjectClass project
         {
@@ -82,6 +83,8 @@ namespace AdvFrame
             m_relation.Owner = this;
             m_document = new DocumentForm(null);
             m_document.MdiParent = this;
+            m_findout = new FindOutForm("", m_project, null);
+            m_findout.Owner = this;
 
             ReflectSettings();
             ReflectProject(FirstAddress());
@@ -284,10 +287,34 @@ namespace AdvFrame
             openToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.OpenMenuTitle];
             saveToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.SaveMenuTitle];
             exitToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ExitMenuTitle];
+            editMenu.Text = msg[AdvFrameConstantMessageClass.EditMenuTitle];
+            cutToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.CutMenuTitle];
+            copyToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.CopyMenuTitle];
+            pasteToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.PasteMenuTitle];
+            selectAllToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.SelectAllMenuTitle];
+            viewMenu.Text = msg[AdvFrameConstantMessageClass.ViewMenuTitle];
+            toolBarToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ToolBarMenuTitle];
+            statusBarToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.StatusBarMenuTitle];
+            toolsMenu.Text = msg[AdvFrameConstantMessageClass.ToolMenuTitle];
+            findToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.FindMenuTitle];
+            optionsToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.OptionsMenuTitle];
+            settingsToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.SettingsMenuTitle];
+            windowsMenu.Text = msg[AdvFrameConstantMessageClass.ActiveWindowMenuTitle];
+            documentWindowToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.DocumentWindowMenuTitle];
+            projectWindowToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ProjectWindowMenuTitle];
+            relationWindowToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.RelationWindowMenuTitle];
+            findOutputWindowToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.FindOutputWindowMenuTitle];
+            helpMenu.Text = msg[AdvFrameConstantMessageClass.HelpMenuTitle];
+            aboutToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.AboutMenuTitle];
+            openToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormOpenFileToolStripMenuTitle];
+            saveToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormSaveFileToolStripMenuTitle];
+            findToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormFinderToolStripMenuTitle];
+            settingsToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormSettingsToolStripMenuTitle];
 
             m_projecttree.ReflectSettings(m_settings);
             m_document.ReflectSettings(m_settings);
             m_relation.ReflectSettings(m_settings);
+            m_findout.ReflectSettings(m_settings);
         }
 
         /// <summary>
@@ -471,8 +498,13 @@ namespace AdvFrame
         #endregion
 
         #region members of the later parts
+        /// <summary>
+        /// The find output window no longer lists hits.
+        /// </summary>
         public void ClearFindOut()
         {
+            m_findout.SetMembers("", m_project, new AdventureFrameFindObjectListClass());
+            m_findout.ReflectSettings(m_settings);
         }
 
         public string SelectStyle()
@@ -525,6 +557,118 @@ namespace AdvFrame
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>
+        /// Searches the project or the folder chosen in the dialog and lists the hits in the find
+        /// output window.
+        /// </summary>
+        private void findToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FindSettingForm dlg = new FindSettingForm(m_settings, m_project);
+            if (DialogResult.OK != dlg.ShowDialog(this))
+            {
+                return;
+            }
+            if (null == dlg.setting)
+            {
+                LogOut(dlg.message);
+                return;
+            }
+            AdventureFrameFinderClass finder = new AdventureFrameFinderClass(dlg.setting);
+            AdventureFrameFindObjectListClass findobjlist = (FindSettingForm.TargetIsProject == dlg.target) ? finder.Find(m_project) : finder.Find(dlg.folder);
+            m_findout.SetMembers(dlg.setting.keyword, m_project, findobjlist);
+            m_findout.ReflectSettings(m_settings);
+            m_findout.Show();
+        }
+
+        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SettingsForm dlg = new SettingsForm(m_settings);
+            if (DialogResult.OK == dlg.ShowDialog(this))
+            {
+                m_settings = dlg.settings;
+                ReflectSettings();
+                LogOut(AdvFrameLogMessageClass.SettingsChanged);
+            }
+        }
+
+        /// <summary>
+        /// The text box that has the focus in the document window, or null.
+        /// </summary>
+        private TextBoxBase FocusedTextBox()
+        {
+            return m_document.ActiveControl as TextBoxBase;
+        }
+
+        private void cutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TextBoxBase textbox = FocusedTextBox();
+            if (null != textbox) textbox.Cut();
+        }
+
+        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TextBoxBase textbox = FocusedTextBox();
+            if (null != textbox) textbox.Copy();
+        }
+
+        private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TextBoxBase textbox = FocusedTextBox();
+            if (null != textbox) textbox.Paste();
+        }
+
+        private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TextBoxBase textbox = FocusedTextBox();
+            if (null != textbox) textbox.SelectAll();
+        }
+
+        private void toolBarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            toolStrip.Visible = toolBarToolStripMenuItem.Checked;
+        }
+
+        private void statusBarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            statusStrip.Visible = statusBarToolStripMenuItem.Checked;
+        }
+
+        /// <summary>
+        /// Brings the window to the front, showing it again when it was hidden.
+        /// </summary>
+        private static void BringWindowToFront(Form provided_form)
+        {
+            provided_form.Show();
+            provided_form.Activate();
+        }
+
+        private void documentWindowToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            BringWindowToFront(m_document);
+        }
+
+        private void projectWindowToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            BringWindowToFront(m_projecttree);
+        }
+
+        private void relationWindowToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            BringWindowToFront(m_relation);
+        }
+
+        private void findOutputWindowToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            BringWindowToFront(m_findout);
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AdvFrameMessengerClass msg = new AdvFrameMessengerClass(m_settings.language, AdvFrameMessengerClass.Constant);
+            string title = msg[AdvFrameConstantMessageClass.ApplicationTitle];
+            MessageBox.Show(this, title + "\r\n" + msg[AdvFrameConstantMessageClass.Version] + " " + GetType().Assembly.GetName().Version.ToString(), title);
         }
         #endregion
     }
