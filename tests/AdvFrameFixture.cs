@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AdvFrame;
 using static AdvFrameTests.FormDriver;
@@ -69,6 +70,14 @@ namespace AdvFrameTests
         protected static string Shown(AdvFrameMDIParent provided_mdi)
         {
             return Get<TextBox>(Document(provided_mdi), "TB_TITLE").Text;
+        }
+
+        /// <summary>
+        /// Answers a Yes/No message box with the button of that text.
+        /// </summary>
+        protected static Func<bool> AnswerConfirmation(string provided_button)
+        {
+            return Answer("MessageBoxForm", box => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == provided_button).PerformClick());
         }
 
         /// <summary>

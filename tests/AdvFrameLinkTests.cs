@@ -178,11 +178,6 @@ namespace AdvFrameTests
             Assert.Equal(new[] { 1, 2 }, folders.folder.Select(f => f.dispseq));
         }
 
-        static Func<bool> AnswerConfirmation(string provided_button)
-        {
-            return Answer("MessageBoxForm", box => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == provided_button).PerformClick());
-        }
-
         [Fact]
         public void DeletingALinkedPageOrFolderAsksAndRemovesTheLinks()
         {

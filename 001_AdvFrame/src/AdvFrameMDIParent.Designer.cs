@@ -44,6 +44,13 @@ namespace AdvFrame
             this.saveToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.findToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.settingsToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.publishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cleanupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.subprojectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.projectMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.rootFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.styleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.publishToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip.SuspendLayout();
@@ -58,6 +65,7 @@ namespace AdvFrame
             this.editMenu,
             this.viewMenu,
             this.toolsMenu,
+            this.projectMenu,
             this.windowsMenu,
             this.helpMenu});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
@@ -70,6 +78,7 @@ namespace AdvFrame
             this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openToolStripMenuItem,
             this.saveToolStripMenuItem,
+            this.publishToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.fileMenu.Name = "fileMenu";
             this.fileMenu.Text = "&File";
@@ -162,6 +171,8 @@ namespace AdvFrame
             // 
             this.toolsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.findToolStripMenuItem,
+            this.cleanupToolStripMenuItem,
+            this.subprojectToolStripMenuItem,
             this.optionsToolStripMenuItem});
             this.toolsMenu.Name = "toolsMenu";
             this.toolsMenu.Text = "&Tool";
@@ -238,6 +249,7 @@ namespace AdvFrame
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openToolStripButton,
             this.saveToolStripButton,
+            this.publishToolStripButton,
             this.findToolStripButton,
             this.settingsToolStripButton});
             this.toolStrip.Location = new System.Drawing.Point(0, 24);
@@ -272,6 +284,51 @@ namespace AdvFrame
             this.settingsToolStripButton.Name = "settingsToolStripButton";
             this.settingsToolStripButton.Text = "Settings";
             this.settingsToolStripButton.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
+            // 
+            // publishToolStripMenuItem
+            // 
+            this.publishToolStripMenuItem.Name = "publishToolStripMenuItem";
+            this.publishToolStripMenuItem.Text = "&Publish HTML Files";
+            this.publishToolStripMenuItem.Click += new System.EventHandler(this.publishToolStripMenuItem_Click);
+            // 
+            // cleanupToolStripMenuItem
+            // 
+            this.cleanupToolStripMenuItem.Name = "cleanupToolStripMenuItem";
+            this.cleanupToolStripMenuItem.Text = "&Clean up";
+            this.cleanupToolStripMenuItem.Click += new System.EventHandler(this.cleanupToolStripMenuItem_Click);
+            // 
+            // subprojectToolStripMenuItem
+            // 
+            this.subprojectToolStripMenuItem.Name = "subprojectToolStripMenuItem";
+            this.subprojectToolStripMenuItem.Text = "&Import Subproject";
+            this.subprojectToolStripMenuItem.Click += new System.EventHandler(this.subprojectToolStripMenuItem_Click);
+            // 
+            // projectMenu
+            // 
+            this.projectMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.rootFolderToolStripMenuItem,
+            this.styleToolStripMenuItem});
+            this.projectMenu.Name = "projectMenu";
+            this.projectMenu.Text = "&Project";
+            // 
+            // rootFolderToolStripMenuItem
+            // 
+            this.rootFolderToolStripMenuItem.Name = "rootFolderToolStripMenuItem";
+            this.rootFolderToolStripMenuItem.Text = "Change &Root Folder";
+            this.rootFolderToolStripMenuItem.Click += new System.EventHandler(this.rootFolderToolStripMenuItem_Click);
+            // 
+            // styleToolStripMenuItem
+            // 
+            this.styleToolStripMenuItem.Name = "styleToolStripMenuItem";
+            this.styleToolStripMenuItem.Text = "Select &Style";
+            this.styleToolStripMenuItem.Click += new System.EventHandler(this.styleToolStripMenuItem_Click);
+            // 
+            // publishToolStripButton
+            // 
+            this.publishToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.publishToolStripButton.Name = "publishToolStripButton";
+            this.publishToolStripButton.Text = "Publish";
+            this.publishToolStripButton.Click += new System.EventHandler(this.publishToolStripMenuItem_Click);
             // 
             // statusStrip
             // 
@@ -340,6 +397,13 @@ namespace AdvFrame
         private System.Windows.Forms.ToolStripButton saveToolStripButton;
         private System.Windows.Forms.ToolStripButton findToolStripButton;
         private System.Windows.Forms.ToolStripButton settingsToolStripButton;
+        private System.Windows.Forms.ToolStripMenuItem publishToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cleanupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem subprojectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem projectMenu;
+        private System.Windows.Forms.ToolStripMenuItem rootFolderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem styleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripButton publishToolStripButton;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel;
     }

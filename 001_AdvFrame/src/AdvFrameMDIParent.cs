@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using AdvFrame.AdvFrameDefinition;
 using AdvFrame.AdvFrameLog;
@@ -286,6 +289,7 @@ namespace AdvFrame
             fileMenu.Text = msg[AdvFrameConstantMessageClass.FileMenuTitle];
             openToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.OpenMenuTitle];
             saveToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.SaveMenuTitle];
+            publishToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.PublishMenuTitle];
             exitToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.ExitMenuTitle];
             editMenu.Text = msg[AdvFrameConstantMessageClass.EditMenuTitle];
             cutToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.CutMenuTitle];
@@ -297,7 +301,12 @@ namespace AdvFrame
             statusBarToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.StatusBarMenuTitle];
             toolsMenu.Text = msg[AdvFrameConstantMessageClass.ToolMenuTitle];
             findToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.FindMenuTitle];
+            cleanupToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.MDIFormCleanupMenuTitle];
+            subprojectToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.MDIFormSubprojectMenuTitle];
             optionsToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.OptionsMenuTitle];
+            projectMenu.Text = msg[AdvFrameConstantMessageClass.MDIFormProjectToolStripMenuTitle];
+            rootFolderToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.MDIFormProjectToolStripRootFolderMenuTitle];
+            styleToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.MDIFormProjectToolStripStyleMenuTitle];
             settingsToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.SettingsMenuTitle];
             windowsMenu.Text = msg[AdvFrameConstantMessageClass.ActiveWindowMenuTitle];
             documentWindowToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.DocumentWindowMenuTitle];
@@ -308,6 +317,7 @@ namespace AdvFrame
             aboutToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.AboutMenuTitle];
             openToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormOpenFileToolStripMenuTitle];
             saveToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormSaveFileToolStripMenuTitle];
+            publishToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormPublishToolStripMenuTitle];
             findToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormFinderToolStripMenuTitle];
             settingsToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormSettingsToolStripMenuTitle];
 
@@ -318,17 +328,126 @@ namespace AdvFrame
         }
 
         /// <summary>
-        /// Asks for a folder; "" when cancelled.
+        /// Asks for the root folder; "" when cancelled.
         /// </summary>
         public string RootFolder()
         {
+            return SelectFolder(AdvFrameConstantMessageClass.SelectionOfRootFolderDescription);
+        }
+
+        /// <summary>
+        /// A folder dialog described by the "constant" text of provided_index; "" when cancelled.
+        /// </summary>
+        private string SelectFolder(int provided_index)
+        {
             FolderBrowserDialog dlg = new FolderBrowserDialog();
-            dlg.Description = new AdvFrameMessengerClass(m_settings.language, AdvFrameMessengerClass.Constant)[AdvFrameConstantMessageClass.SelectionOfRootFolderDescription];
+            dlg.Description = new AdvFrameMessengerClass(m_settings.language, AdvFrameMessengerClass.Constant)[provided_index];
             if (DialogResult.OK != dlg.ShowDialog())
             {
                 return "";
             }
             return dlg.SelectedPath;
+        }
+
+        /// <summary>
+        /// Chooses among "basic" and the styles in the root folder's styles folder.
+        /// </summary>
+        public string SelectStyle()
+        {
+            List<string> styles = new List<string>();
+            styles.Add(StylesheetUtilitiClass.Basic);
+            string stylesfolder = m_project.rootfolder + @"\styles";
+            if (Directory.Exists(stylesfolder))
+            {
+                foreach (string file in Directory.GetFiles(stylesfolder, "*" + StylesheetUtilitiClass.CSSExtension))
+                {
+                    if (false == styles.Contains(StylesheetUtilitiClass.StyleName(file)))
+                    {
+                        styles.Add(StylesheetUtilitiClass.StyleName(file));
+                    }
+                }
+            }
+            SelectStyleForm dlg = new SelectStyleForm(m_settings, styles.ToArray(), m_project.stylesheet);
+            dlg.ShowDialog(this);
+            return dlg.style;
+        }
+
+        /// <summary>
+        /// Writes index.html, a page per page and the style sheet; cleans up first when the
+        /// settings ask for it.
+        /// </summary>
+        private void Publish()
+        {
+            if (m_settings.bcleanupbeforepublish)
+            {
+                CleanUp();
+            }
+            LogOut(AdvFrameLogMessageClass.NowPublishing);
+            m_project.GenerateFile(Encoding.GetEncoding(m_settings.encoding), m_settings.level);
+            new StylesheetUtilitiClass(m_project.stylesheet).Generate(m_project.rootfolder);
+            LogOut(AdvFrameLogMessageClass.HTMLFilesPublished);
+        }
+
+        /// <summary>
+        /// Deletes every folder and file of the root folder but the images the pages link to, the
+        /// styles, subprojects and resources folders, the project file and the lock file.
+        /// </summary>
+        private void CleanUp()
+        {
+            LogOut(AdvFrameLogMessageClass.NowCleanUpping);
+            string[] keptfolders = new string[] { "styles", AdvFrameRelativeClass.Subprojects, "resources" };
+            foreach (string folder in Directory.GetDirectories(m_project.rootfolder))
+            {
+                string name = Path.GetFileName(folder);
+                if ("images" == name)
+                {
+                    CleanUpImages(folder);
+                }
+                else if (false == keptfolders.Contains(name))
+                {
+                    AdvFxUtilityClass.DeleteDirectory(folder);
+                }
+            }
+            string[] keptfiles = new string[] { m_project.projectname + ".afw", m_project.projectname + ".exc" };
+            foreach (string file in Directory.GetFiles(m_project.rootfolder))
+            {
+                if (false == keptfiles.Contains(Path.GetFileName(file)))
+                {
+                    File.Delete(file);
+                }
+            }
+            LogOut(AdvFrameLogMessageClass.CleanUpped);
+        }
+
+        /// <summary>
+        /// Deletes what the images folder holds but the image files the pages link to.
+        /// </summary>
+        private void CleanUpImages(string provided_folder)
+        {
+            List<string> linked = new List<string>();
+            for (int i = 0; null != m_project.folderlist.folder && i < m_project.folderlist.folder.Length; i++)
+            {
+                AdvFxElementClass[] elements = m_project.folderlist.folder[i].elementlist.element;
+                for (int j = 0; null != elements && j < elements.Length; j++)
+                {
+                    IllustrationElementClass[] illusts = elements[j].illustlist.illust;
+                    for (int k = 0; null != illusts && k < illusts.Length; k++)
+                    {
+                        linked.Add(Path.GetFileName(illusts[k].imagepath));
+                    }
+                }
+            }
+            foreach (string folder in Directory.GetDirectories(provided_folder))
+            {
+                AdvFxUtilityClass.DeleteDirectory(folder);
+            }
+            foreach (string file in Directory.GetFiles(provided_folder))
+            {
+                if (false == linked.Contains(Path.GetFileName(file)))
+                {
+                    File.Delete(file);
+                }
+            }
         }
 
         #region links and relations
@@ -507,11 +626,6 @@ namespace AdvFrame
             m_findout.ReflectSettings(m_settings);
         }
 
-        public string SelectStyle()
-        {
-            return m_project.stylesheet;
-        }
-
         public bool ImportFile(string provided_filename)
         {
             return false;
@@ -563,6 +677,66 @@ namespace AdvFrame
         /// Searches the project or the folder chosen in the dialog and lists the hits in the find
         /// output window.
         /// </summary>
+        private void publishToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Publish();
+        }
+
+        private void cleanupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AdvFrameMessengerClass msg = new AdvFrameMessengerClass(m_settings.language, AdvFrameMessengerClass.Constant);
+            if (DialogResult.Yes != MessageBox.Show(msg[AdvFrameConstantMessageClass.WarnCleanupMessage], msg[AdvFrameConstantMessageClass.WarnCleanupTitle], MessageBoxButtons.YesNo))
+            {
+                LogOut(AdvFrameLogMessageClass.CleanupCanceled);
+                return;
+            }
+            CleanUp();
+        }
+
+        /// <summary>
+        /// Copies the root folder of another project, and all below it, into this project's
+        /// subprojects folder.
+        /// </summary>
+        private void subprojectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string folder = SelectFolder(AdvFrameConstantMessageClass.SelectMigrationRoot);
+            if ("" == folder)
+            {
+                LogOut(AdvFrameLogMessageClass.ImportSubprojectCanceled);
+                return;
+            }
+            switch (Directory.GetFiles(folder, "*.afw").Length)
+            {
+                case 0:
+                    LogOut(AdvFrameLogMessageClass.CopySourceIsNotTheProjectRoot);
+                    return;
+                case 1:
+                    break;
+                default:
+                    LogOut(AdvFrameLogMessageClass.CouldNotSpecifyCopySourceProject);
+                    return;
+            }
+            try
+            {
+                AdvFxUtilityClass.CopyFolder(folder, m_project.rootfolder + Path.DirectorySeparatorChar + AdvFrameRelativeClass.Subprojects + Path.DirectorySeparatorChar + Path.GetFileName(folder));
+                LogOut(AdvFrameLogMessageClass.ProjectCopied);
+            }
+            catch
+            {
+                LogOut(AdvFrameLogMessageClass.ProjectCopyingFailed);
+            }
+        }
+
+        private void rootFolderToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            m_projecttree.ChangeRootFolder();
+        }
+
+        private void styleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            m_projecttree.SelectStyle();
+        }
+
         private void findToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FindSettingForm dlg = new FindSettingForm(m_settings, m_project);
