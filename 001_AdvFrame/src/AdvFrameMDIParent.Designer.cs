@@ -51,6 +51,9 @@ namespace AdvFrame
             this.rootFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.styleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.publishToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.captureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.endecodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.captureToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip.SuspendLayout();
@@ -171,8 +174,10 @@ namespace AdvFrame
             // 
             this.toolsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.findToolStripMenuItem,
+            this.captureToolStripMenuItem,
             this.cleanupToolStripMenuItem,
             this.subprojectToolStripMenuItem,
+            this.endecodeToolStripMenuItem,
             this.optionsToolStripMenuItem});
             this.toolsMenu.Name = "toolsMenu";
             this.toolsMenu.Text = "&Tool";
@@ -251,6 +256,7 @@ namespace AdvFrame
             this.saveToolStripButton,
             this.publishToolStripButton,
             this.findToolStripButton,
+            this.captureToolStripButton,
             this.settingsToolStripButton});
             this.toolStrip.Location = new System.Drawing.Point(0, 24);
             this.toolStrip.Name = "toolStrip";
@@ -330,6 +336,25 @@ namespace AdvFrame
             this.publishToolStripButton.Text = "Publish";
             this.publishToolStripButton.Click += new System.EventHandler(this.publishToolStripMenuItem_Click);
             // 
+            // captureToolStripMenuItem
+            // 
+            this.captureToolStripMenuItem.Name = "captureToolStripMenuItem";
+            this.captureToolStripMenuItem.Text = "Capture &Screen";
+            this.captureToolStripMenuItem.Click += new System.EventHandler(this.captureToolStripMenuItem_Click);
+            // 
+            // endecodeToolStripMenuItem
+            // 
+            this.endecodeToolStripMenuItem.Name = "endecodeToolStripMenuItem";
+            this.endecodeToolStripMenuItem.Text = "&Endecode";
+            this.endecodeToolStripMenuItem.Click += new System.EventHandler(this.endecodeToolStripMenuItem_Click);
+            // 
+            // captureToolStripButton
+            // 
+            this.captureToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.captureToolStripButton.Name = "captureToolStripButton";
+            this.captureToolStripButton.Text = "Capture";
+            this.captureToolStripButton.Click += new System.EventHandler(this.captureToolStripMenuItem_Click);
+            // 
             // statusStrip
             // 
             this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -404,6 +429,9 @@ namespace AdvFrame
         private System.Windows.Forms.ToolStripMenuItem rootFolderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem styleToolStripMenuItem;
         private System.Windows.Forms.ToolStripButton publishToolStripButton;
+        private System.Windows.Forms.ToolStripMenuItem captureToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem endecodeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripButton captureToolStripButton;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel;
     }

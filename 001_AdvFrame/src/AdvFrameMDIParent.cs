@@ -2,10 +2,13 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing.Imaging;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using AdvFrame.AdvFrameDefinition;
+using AdvFrame.FormDefinition;
 using AdvFrame.AdvFrameLog;
 
 namespace AdvFrame
@@ -42,7 +45,7 @@ namespace AdvFrame
         /// </summary>
         public string imagefolder
         {
-            get { return m_project.rootfolder + @"\images"; }
+            get { return m_project.rootfolder + Path.DirectorySeparatorChar + "images"; }
         }
 
         /// <summary>
@@ -301,6 +304,7 @@ namespace AdvFrame
             statusBarToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.StatusBarMenuTitle];
             toolsMenu.Text = msg[AdvFrameConstantMessageClass.ToolMenuTitle];
             findToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.FindMenuTitle];
+            captureToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.MDIFormScreenCaptureMenuTite];
             cleanupToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.MDIFormCleanupMenuTitle];
             subprojectToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.MDIFormSubprojectMenuTitle];
             optionsToolStripMenuItem.Text = msg[AdvFrameConstantMessageClass.OptionsMenuTitle];
@@ -319,6 +323,7 @@ namespace AdvFrame
             saveToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormSaveFileToolStripMenuTitle];
             publishToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormPublishToolStripMenuTitle];
             findToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormFinderToolStripMenuTitle];
+            captureToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormCameraToolStripMenuTitle];
             settingsToolStripButton.Text = msg[AdvFrameConstantMessageClass.MDIFormSettingsToolStripMenuTitle];
 
             m_projecttree.ReflectSettings(m_settings);
@@ -616,7 +621,6 @@ namespace AdvFrame
         }
         #endregion
 
-        #region members of the later parts
         /// <summary>
         /// The find output window no longer lists hits.
         /// </summary>
@@ -626,18 +630,78 @@ namespace AdvFrame
             m_findout.ReflectSettings(m_settings);
         }
 
+        #region image
+        /// <summary>
+        /// Copies the file into the image folder; false when a file of that name is there already
+        /// or the copy fails.
+        /// </summary>
         public bool ImportFile(string provided_filename)
         {
-            return false;
+            string destination = imagefolder + Path.DirectorySeparatorChar + Path.GetFileName(provided_filename);
+            if (File.Exists(destination))
+            {
+                LogOut(AdvFrameLogMessageClass.FileSameNameExists);
+                return false;
+            }
+            try
+            {
+                Directory.CreateDirectory(imagefolder);
+                File.Copy(provided_filename, destination);
+            }
+            catch
+            {
+                LogOut(AdvFrameLogMessageClass.ImportingFileFailed);
+                return false;
+            }
+            LogOut(AdvFrameLogMessageClass.FileImported);
+            return true;
         }
 
+        /// <summary>
+        /// After a count-down, saves the whole screen, or the window active when the count ends,
+        /// as a new JPEG file in the image folder and returns its path; "" when nothing is
+        /// captured.
+        /// </summary>
         public string AdvFrameCapture(string provided_printscreentype)
         {
-            return "";
+            if (null == CurrentElement())
+            {
+                LogOut(AdvFrameLogMessageClass.DocumentNotSelected);
+                return "";
+            }
+            try
+            {
+                new CountDownForm(m_settings.countdowncount).ShowDialog();
+                // With no active window (as on a display without a window manager), the main window.
+                Rectangle bounds = (PrintScreenType.Form == provided_printscreentype) ? (Form.ActiveForm ?? this).Bounds : Screen.PrimaryScreen.Bounds;
+                Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
+                Graphics g = Graphics.FromImage(bmp);
+                g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
+                g.Dispose();
+                Directory.CreateDirectory(imagefolder);
+                string filename = imagefolder + Path.DirectorySeparatorChar + "capture" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg";
+                bmp.Save(filename, ImageFormat.Jpeg);
+                bmp.Dispose();
+                return filename;
+            }
+            catch
+            {
+                return "";
+            }
         }
 
+        /// <summary>
+        /// Opens the image of the image folder in AdventureFrameIllustrator, which lies beside this
+        /// program.
+        /// </summary>
         public void AdvFrameImageExecute(string provided_filename)
         {
+            string filename = imagefolder + Path.DirectorySeparatorChar + provided_filename;
+            if (false == File.Exists(filename))
+            {
+                throw new FileNotFoundException(filename);
+            }
+            Process.Start(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "AdvFrameIllustrator.exe"), "\"" + filename + "\"");
         }
         #endregion
 
@@ -735,6 +799,16 @@ namespace AdvFrame
         private void styleToolStripMenuItem_Click(object sender, EventArgs e)
         {
             m_projecttree.SelectStyle();
+        }
+
+        private void captureToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            m_document.Capture(PrintScreenType.Screen);
+        }
+
+        private void endecodeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new EndecodeForm().ShowDialog(this);
         }
 
         private void findToolStripMenuItem_Click(object sender, EventArgs e)

@@ -212,7 +212,7 @@ namespace AdvFrame
                     // joined to the parent's image folder. For example "../images/a.jpg" becomes
                     // imagefolder + "\a.jpg". The cast assumes this form's parent's parent is the
                     // AdvFrameMDIParent.
-                    string filename = ((AdvFrameMDIParent)this.Parent.Parent).imagefolder + "\\" + this.m_element.illustlist.illust[0].imagepath.Substring("../images/".Length);
+                    string filename = ((AdvFrameMDIParent)this.Parent.Parent).imagefolder + Path.DirectorySeparatorChar + this.m_element.illustlist.illust[0].imagepath.Substring("../images/".Length);
                     try
                     {
                         this.IMAGE.Load(filename);
