@@ -1,15 +1,15 @@
 using System;
-using System.Drawing;
-using System.IO;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using AdvFrame.AdvFrameDefinition;
-using AdvFrame.FormDefinition;
 using AdvFrame.AdvFrameLog;
+using AdvFrame.FormDefinition;
 
 namespace AdvFrame
 {
@@ -361,7 +361,7 @@ namespace AdvFrame
         {
             List<string> styles = new List<string>();
             styles.Add(StylesheetUtilitiClass.Basic);
-            string stylesfolder = m_project.rootfolder + @"\styles";
+            string stylesfolder = m_project.rootfolder + Path.DirectorySeparatorChar + "styles";
             if (Directory.Exists(stylesfolder))
             {
                 foreach (string file in Directory.GetFiles(stylesfolder, "*" + StylesheetUtilitiClass.CSSExtension))
