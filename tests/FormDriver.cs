@@ -90,7 +90,7 @@ namespace AdvFrameTests
             {
                 form.Controls.OfType<ComboBox>().First(c => ComboBoxStyle.DropDown == c.DropDownStyle).Text = provided_filename;
                 ((Button)form.AcceptButton).PerformClick();
-            }, 10);
+            }, 20);
         }
     }
 }
