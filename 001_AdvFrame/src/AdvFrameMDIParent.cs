@@ -229,8 +229,17 @@ namespace AdvFrame
         {
             m_project = provided_project;
             m_projecttree.SetProject(m_project);
-            m_document.SetElement(CurrentElement());
-            m_relation.SetMembers(m_project, m_seqaddress, CurrentElement());
+            ReflectCursor();
+        }
+
+        /// <summary>
+        /// The document window and the relation window show the page at the cursor, or none.
+        /// </summary>
+        private void ReflectCursor()
+        {
+            AdvFxElementClass element = CurrentElement();
+            m_document.SetElement(element);
+            m_relation.SetMembers(m_project, m_seqaddress, element);
         }
 
         /// <summary>
@@ -240,8 +249,7 @@ namespace AdvFrame
         public void SetCursor(AdvFrameSeqAddressClass provided_seqaddress)
         {
             m_seqaddress = provided_seqaddress;
-            m_document.SetElement(CurrentElement());
-            m_relation.SetMembers(m_project, m_seqaddress, CurrentElement());
+            ReflectCursor();
             m_projecttree.SetCursor(m_seqaddress);
         }
 
@@ -737,10 +745,6 @@ namespace AdvFrame
             Close();
         }
 
-        /// <summary>
-        /// Searches the project or the folder chosen in the dialog and lists the hits in the find
-        /// output window.
-        /// </summary>
         private void publishToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Publish();
@@ -811,6 +815,10 @@ namespace AdvFrame
             new EndecodeForm().ShowDialog(this);
         }
 
+        /// <summary>
+        /// Searches the project or the folder chosen in the dialog and lists the hits in the find
+        /// output window.
+        /// </summary>
         private void findToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FindSettingForm dlg = new FindSettingForm(m_settings, m_project);
