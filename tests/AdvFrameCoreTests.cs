@@ -221,6 +221,11 @@ namespace AdvFrameTests
             Assert.Equal(3, loaded.folderlist[1].elementlist[2].level);
             ResultElementClass link = loaded.folderlist[1].elementlist[1].resultlist.result[1];
             Assert.Equal(new object[] { "up the stairs", 2, 1 }, new object[] { link.title, link.folderseq, link.elementseq });
+
+            System.Xml.Linq.XDocument.Load(file).Save(file);
+            loaded = new AdvProjectClass(file);
+            Assert.Equal(new[] { "Cave", "Tower" }, loaded.folderlist.ToTitleStringArray());
+            Assert.Equal(new[] { "Door", "Hall" }, loaded.folderlist[1].elementlist.ToTitleStringArray());
         }
     }
 }

@@ -160,8 +160,13 @@ namespace AdvFrameTests
             string encoded = Path.Combine(m_folder, "encoded.txt");
             string decoded = Path.Combine(m_folder, "decoded.txt");
             File.WriteAllText(source, "a door & a key?\n");
+            Exception failure = null;
+            Func<bool> told = null;
             Answer("EndecodeForm", dlg =>
             {
+                Get<TextBox>(dlg, "TB_SOURCE").Text = Path.Combine(m_folder, "missing.txt");
+                told = Answer("MessageBoxForm", box => box.Close());
+                failure = Record.Exception(() => Click(dlg, "BTN_ENCODE"));
                 Get<TextBox>(dlg, "TB_SOURCE").Text = source;
                 Get<TextBox>(dlg, "TB_DESTINATION").Text = encoded;
                 Click(dlg, "BTN_ENCODE");
@@ -172,6 +177,8 @@ namespace AdvFrameTests
             });
             Click(mdi, "endecodeToolStripMenuItem");
 
+            Assert.Null(failure);
+            Assert.True(told());
             Assert.NotEqual("a door & a key?", File.ReadAllText(encoded));
             Assert.Equal("a door & a key?", File.ReadAllText(decoded));
         }

@@ -73,6 +73,9 @@ namespace AdvFrameTests
             ResultElementClass link = mdi.project.folderlist[2].elementlist[1].resultlist.result.Single();
             Assert.Equal(new object[] { "Hall", 1, 2 }, new object[] { link.title, link.folderseq, link.elementseq });
             Assert.Equal("New link is added", Log(mdi));
+
+            var longer = payload + new AdventureFrameTransObjectClass("extra", "1");
+            Assert.Equal(new[] { "", "1" }, new[] { payload["extra"], longer["extra"] });
         }
 
         [Fact]
@@ -241,6 +244,9 @@ namespace AdvFrameTests
             prev.SelectedIndex = 0;
             Raise(prev, "OnDoubleClick", EventArgs.Empty);
             Assert.Equal("Door", Shown(mdi));
+
+            var hall = new RelationForm(mdi.project, new AdvFrameSeqAddressClass(0, 1, 2), mdi.project.folderlist[1].elementlist[2]);
+            Assert.Equal(new[] { "Cave\\Door" }, Titles(Get<ListBox>(hall, "LB_PREV")));
         }
     }
 }

@@ -203,6 +203,11 @@ namespace AdvFrameTests
             Assert.Equal(new[] { "basic", "dark" }, offered);
             Assert.Equal("dark", mdi.project.stylesheet);
             Assert.Equal("Selected style is reflected", Log(mdi));
+
+            var nostyles = new SelectStyleForm(Get<AdventureFrameSettingsClass>(mdi, "m_settings"), null, "basic");
+            nostyles.Show();
+            Click(nostyles, "BTN_OK");
+            Assert.Null(nostyles.style);
         }
 
         [Fact]

@@ -59,6 +59,8 @@ namespace AdvFrameTests
             Assert.Equal("Door", Shown(mdi));
             Assert.Equal("Jumped", Log(mdi));
 
+            findout.SetMembers("", mdi.project, null);
+            Assert.Empty(Hits(mdi));
             mdi.ClearFindOut();
             Assert.Empty(Hits(mdi));
         }
@@ -79,6 +81,12 @@ namespace AdvFrameTests
             Answer("FindSettingForm", dlg => Click(dlg, "BTN_CANCEL"));
             Click(mdi, "findToolStripMenuItem");
             Assert.Equal("Target range should be a project or a folder", Log(mdi));
+
+            using (var noproject = new FindSettingForm(Get<AdventureFrameSettingsClass>(mdi, "m_settings"), null))
+            {
+                noproject.Show();
+                Assert.Equal("input keyword", Get<TextBox>(noproject, "TB_KEYWORD").Text);
+            }
         }
 
         [Fact]

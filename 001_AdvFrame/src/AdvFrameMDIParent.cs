@@ -590,7 +590,7 @@ namespace AdvFrame
         /// <summary>
         /// The pages of provided_project whose links lead to that page.
         /// </summary>
-        public AdventureFrameFindObjectListClass FindRelation(AdvProjectClass provided_project, int provided_folderseq, int provided_elementseq)
+        public static AdventureFrameFindObjectListClass FindRelation(AdvProjectClass provided_project, int provided_folderseq, int provided_elementseq)
         {
             AdventureFrameFindSettingClass setting = new AdventureFrameFindSettingClass(RelationKeyword(provided_folderseq, provided_elementseq), false, false, false, false, false, true);
             return new AdventureFrameFinderClass(setting).Find(provided_project);

@@ -62,6 +62,9 @@ namespace AdvFrame
 							//仕切黒丸の作成
 							for( int i = 0; i<list_count; i++ )
 							{
+								// Steps over the white space between two elements of an
+								// indented file.
+								reader.MoveToContent();
 								//属性の取り出し
 								int    my_seq			= int.Parse( reader.GetAttribute( "seq" ) );
 								int    my_dispseq		= int.Parse( reader.GetAttribute( "dispseq" ) );

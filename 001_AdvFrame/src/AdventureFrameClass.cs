@@ -76,7 +76,7 @@ namespace AdvFrame
     public static AdventureFrameTransObjectListClass operator + (AdventureFrameTransObjectListClass provided_list,
                                                                  AdventureFrameTransObjectClass provided_obj)
     {
-      AdventureFrameTransObjectListClass buffer = provided_list;
+      AdventureFrameTransObjectListClass buffer = new AdventureFrameTransObjectListClass(provided_list);
 
       if( -1 == provided_list.FindIndex(provided_obj))
         {

@@ -1513,8 +1513,6 @@ namespace AdvFrame {
 			htmldata = htmldata + bodydata;
 			bodydata = new HtmlBodyDataClass("</div>", "text", "");
 			htmldata = htmldata + bodydata;
-			bodydata = new HtmlBodyDataClass("</div>", "text", "");
-			htmldata = htmldata + bodydata;
 			//ファイルに保存
 			htmldata.Save(provided_folder + "\\" + m_seq.ToString() + ".html");
 		}

@@ -218,12 +218,14 @@ namespace AdvFrame
                         this.IMAGE.Load(filename);
                         if (this.IMAGE.Image.Height > this.IMAGE.Height)
                         {
-                            // The divider uses integer division, so the result can still be taller
-                            // than the box. For example, a 600-pixel image in a 241-pixel box
-                            // gives divider 2, and the scaled image is 300 pixels high.
-                            int divider = this.IMAGE.Image.Height / this.IMAGE.Height;
+                            // The divider is rounded up, so the scaled image fits the box. For
+                            // example, a 600-pixel image in a 241-pixel box gives divider 3, and the
+                            // scaled image is 200 pixels high.
+                            int divider = (this.IMAGE.Image.Height + this.IMAGE.Height - 1) / this.IMAGE.Height;
+                            Image loaded = this.IMAGE.Image;
                             Bitmap resized = new Bitmap(this.IMAGE.Image, this.IMAGE.Image.Width / divider, this.IMAGE.Image.Height / divider);
                             this.IMAGE.Image = resized;
+                            loaded.Dispose();
                         }
                     }
                     catch

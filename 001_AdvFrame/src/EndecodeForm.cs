@@ -345,8 +345,15 @@ namespace AdvFrame
             // Read, transform and write happen in this order, so the source is fully read and
             // closed before the target is opened. Picking the same file for both therefore still
             // works and replaces it with the result.
-            FileWrite(TB_DESTINATION.Text,
-                m_endecode.URLEncode(FileRead(TB_SOURCE.Text)));
+            try
+            {
+                FileWrite(TB_DESTINATION.Text,
+                    m_endecode.URLEncode(FileRead(TB_SOURCE.Text)));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text);
+            }
         } // event handler: BTN_ENCODE_Click()
 
 
@@ -358,9 +365,16 @@ namespace AdvFrame
         private void BTN_DECODE_Click(object sender, EventArgs e)
         {
             // Same sequence as encoding. A missing source file or an unwritable target makes the
-            // stream constructor throw, and nothing here catches it.
-            FileWrite(TB_DESTINATION.Text,
-                m_endecode.URLDecode(FileRead(TB_SOURCE.Text)));
+            // stream constructor throw, and its message is shown.
+            try
+            {
+                FileWrite(TB_DESTINATION.Text,
+                    m_endecode.URLDecode(FileRead(TB_SOURCE.Text)));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text);
+            }
         } // event handler: BTN_DECODE_Click()
 
 

@@ -189,10 +189,14 @@ namespace AdvFrame
 		void
 		SetList()
 		{
-			// A null list leaves the previous rows in place.
+			// A null list clears the rows, so no row is left that Jump cannot find.
 			if( null != m_findobjlist )
 			{
 				this.LB_FINDOUT.DataSource = m_findobjlist.GetTitleArray( m_project );
+			}
+			else
+			{
+				this.LB_FINDOUT.DataSource = null;
 			}
 		}
 

@@ -290,12 +290,12 @@ namespace AdvFrame
             if(null != project)
             {
                 TV_PROJECT.Nodes.Add(project.ToTreeNode());
-            }
             
-            // Nodes[0] is the project root added above. It is expanded and preselected, so OK
-            // without a click searches the whole project.
-            TV_PROJECT.Nodes[0].Expand();
-            TV_PROJECT.SelectedNode = TV_PROJECT.Nodes[0];
+                // Nodes[0] is the project root added above. It is expanded and preselected, so OK
+                // without a click searches the whole project.
+                TV_PROJECT.Nodes[0].Expand();
+                TV_PROJECT.SelectedNode = TV_PROJECT.Nodes[0];
+            }
         }
         #endregion
         

@@ -66,9 +66,10 @@ namespace AdvFrame
 		/// </summary>
 		public void Save( string provided_filename )
 		{
-			StreamWriter file = new StreamWriter( provided_filename, false, m_encoding );
-			file.Write( ml );
-			file.Close();
+			using ( StreamWriter file = new StreamWriter( provided_filename, false, m_encoding ) )
+			{
+				file.Write( ml );
+			}
 		}
 		
 		private string GenerateMarkupLanguage()

@@ -55,7 +55,12 @@ namespace AdvFrame
 				try
 				{
 		            // Any exception that escapes the message loop is reported once, and then the
-		            // program ends.
+		            // program ends. So is a constructor that failed for any other reason than
+		            // "SAFE_END" and left no window.
+		            if(null == mdiparent)
+		            {
+			            throw new AdventureFrameException();
+		            }
 		            Application.Run(mdiparent);
 		        }
 		        catch

@@ -112,9 +112,8 @@ namespace AdvFrame
 					// kind leaves both lists null.
 					if( "objectiselement" == m_seqaddress.obj )
 					{
-						// Owner must be an AdvFrameMDIParent; the cast throws if the form was
-						// shown with any other owner or none.
-						m_prevlist	=	((AdvFrameMDIParent)this.Owner).FindRelation( m_project , m_seqaddress.folderseq , m_seqaddress.elementseq  );
+						// The search needs no owner, so this also runs in the constructor.
+						m_prevlist	=	AdvFrameMDIParent.FindRelation( m_project , m_seqaddress.folderseq , m_seqaddress.elementseq  );
 
 						// Built fresh on every call, so an element with no results gives an empty
 						// list rather than null.

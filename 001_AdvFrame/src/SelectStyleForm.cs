@@ -30,7 +30,11 @@ namespace AdvFrame
             }
             InitializeComponent();
             LB_STYLE.DataSource = styles;
-            LB_STYLE.SelectedIndex = index;
+            // A null or empty list has no row to select.
+            if (0 < LB_STYLE.Items.Count)
+            {
+                LB_STYLE.SelectedIndex = index;
+            }
         }
 
         /// <summary>
@@ -48,12 +52,15 @@ namespace AdvFrame
         }
 
         /// <summary>
-        /// style is set only here. Cancel is hidden and disabled and there is no control box, so OK
-        /// is the usual way to close the dialog.
+        /// style is set only here, and stays null when no row is selected. Cancel is hidden and
+        /// disabled and there is no control box, so OK is the usual way to close the dialog.
         /// </summary>
         private void BTN_OK_Click(object sender, EventArgs e)
         {
-            style = styles[LB_STYLE.SelectedIndex];
+            if (0 <= LB_STYLE.SelectedIndex)
+            {
+                style = styles[LB_STYLE.SelectedIndex];
+            }
         }
 
         private void BTN_CANCEL_Click(object sender, EventArgs e)
