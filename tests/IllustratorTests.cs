@@ -176,6 +176,7 @@ namespace AdvFrameTests
             list = list - list.max_element;
             Assert.Equal(new[] { 1, 2 }, list.drawelement.Select(e => e.seq));
             Assert.Equal("Line", list.drawelement[1].name);
+            Assert.Equal(new[] { 1, 2 }, (list - new AdvFrameDrawLineClass(9, settings, Point.Empty, Point.Empty)).drawelement.Select(e => e.seq));
         }
 
         [Fact]
@@ -206,6 +207,13 @@ namespace AdvFrameTests
             Assert.Equal("A", stamp.settings.drawstring.GetStr());
             Assert.Same(Brushes.Blue, stamp.settings.brush);
             Assert.StartsWith("オブジェクト(&O)", Get<ToolStripStatusLabel>(form, "TSSL_OBJECT").Text);
+
+            var wide = new ColorPallete(new AdvFrameDrawSettingsClass("English", new AdvFrameDrawOrderCircleStringClass(), new Pen(Color.Red, 5.0f), SystemFonts.DefaultFont, Brushes.Red), Brushes.Red);
+            wide.Show();
+            Assert.Equal(5.0f, wide.pen.Width);
+            Click(wide, "BTN_BLUE");
+            Assert.Equal(new object[] { 5.0f, Color.Blue.ToArgb() }, new object[] { wide.pen.Width, wide.pen.Color.ToArgb() });
+            wide.Close();
         }
 
         [Fact]

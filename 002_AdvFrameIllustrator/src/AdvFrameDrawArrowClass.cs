@@ -41,6 +41,7 @@ namespace AdvFrameIllustrator
             m_penarrow = new Pen(m_settings.brush, 8.0f);
             m_penarrow.EndCap = LineCap.ArrowAnchor;
             provided_graphics.DrawLine(m_penarrow, m_startp, m_endp);
+            m_penarrow.Dispose();
         }
     }
 }

@@ -36,6 +36,7 @@ namespace AdvFrameIllustrator
 
             // Uses the rectangle helper, so a reversed drag still gives a positive box.
             provided_graphics.DrawEllipse(m_rectpen, AdvFrameDrawRectClass.GetRectangle(m_startp, m_endp));
+            m_rectpen.Dispose();
         }
     }
 }

@@ -38,6 +38,7 @@ namespace AdvFrameIllustrator
             Pen m_linepen = new Pen(m_settings.brush, 2.0f);    // 線用のペン
 
             provided_graphics.DrawLine(m_linepen, m_startp, m_endp);
+            m_linepen.Dispose();
         }
     }
 }

@@ -152,8 +152,8 @@ namespace AdvFrameIllustrator
         // (-演算子)-要素の削除
         public static AdvFrameDrawListClass operator - (AdvFrameDrawListClass provided_list, AdvFrameDrawElementClass provided_obj)
         {
-            // Always builds a new list; when the seq is not found, the result is empty, not a copy
-            // of the original.
+            // Builds a new list without the element; when the seq is not found, the original list
+            // is returned as it is.
             AdvFrameDrawListClass new_list = new AdvFrameDrawListClass(provided_list.m_bmp);
 
             int index = provided_list.FindIndex(provided_obj.seq);
@@ -171,6 +171,10 @@ namespace AdvFrameIllustrator
                         }
                     }
                 }
+            }
+            else
+            {
+                new_list = provided_list;
             }
 
             return (new_list);

@@ -35,6 +35,7 @@ namespace AdvFrameIllustrator
             Pen m_rectpen = new Pen(m_settings.brush, 2.0f);    // 線用のペン
 
             provided_graphics.DrawRectangle(m_rectpen, GetRectangle(m_startp, m_endp));
+            m_rectpen.Dispose();
         }
 
         /// <summary>

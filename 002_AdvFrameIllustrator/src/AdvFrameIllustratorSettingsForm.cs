@@ -190,6 +190,7 @@ namespace AdvFrameIllustrator
             {
                 m_font = dlg.Font;
             }
+            dlg.Dispose();
             ReflectFont();
         }
 

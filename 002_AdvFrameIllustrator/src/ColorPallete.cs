@@ -446,8 +446,8 @@ namespace AdvFrameIllustrator
 		#endregion
 
 		/// <summary>
-		/// The order matters. SetCBWidth fills the combo before Reflect parses its text, and the
-		/// pen width is read from the settings before the combo text is overwritten.
+		/// The order matters. SetCBWidth fills the combo, the combo text is set to the settings'
+		/// pen width, and only then does Reflect parse it into the pen.
 		/// </summary>
 		private void ColorPallete_Load(object sender, System.EventArgs e)
 		{
@@ -455,8 +455,8 @@ namespace AdvFrameIllustrator
 			SetCBWidth();
 			// Casting to int truncates fractional widths, so a pen width of 2.7 shows as "2".
 			int i = (int)m_settings.pen.Width;
-			Reflect();
 			CB_WIDTH.Text = i.ToString();
+			Reflect();
 		}
 
 		/// <summary>
@@ -479,7 +479,10 @@ namespace AdvFrameIllustrator
 			// int.Parse throws if the combo text is empty or not numeric. The combo must be filled
 			// before this runs.
 			int width = int.Parse(CB_WIDTH.Text);
-			width = 2;
+			if (null != m_pen)
+			{
+				m_pen.Dispose();
+			}
 			m_pen = new Pen(m_brush,width);
 			PB_PALLETE.BackColor = m_pen.Color;
 			LBL_PALLETE.ForeColor = m_pen.Color;
@@ -494,6 +497,7 @@ namespace AdvFrameIllustrator
 			System.Drawing.Point q = new Point(PB_PALLETE_DRAW.ClientRectangle.Right,
 											   PB_PALLETE_DRAW.ClientRectangle.Bottom);
 			grfx.DrawLine(m_pen,p,q);
+			grfx.Dispose();
 			//----------------------------------
 			PB_PALLETE_DRAW_RECT.Refresh();
 			grfx = PB_PALLETE_DRAW_RECT.CreateGraphics();
@@ -505,6 +509,7 @@ namespace AdvFrameIllustrator
 								new System.Drawing.Rectangle(p,
 															new Size(PB_PALLETE_DRAW_RECT.Width,
 																	PB_PALLETE_DRAW_RECT.Height)));
+			grfx.Dispose();
 			//----------------------------------
 			PB_PALLETE_DRAW_ELLIPSE.Refresh();
 			grfx = PB_PALLETE_DRAW_ELLIPSE.CreateGraphics();
@@ -516,6 +521,7 @@ namespace AdvFrameIllustrator
 							new System.Drawing.Rectangle(p,
 															new Size(PB_PALLETE_DRAW_ELLIPSE.Width,
 																	PB_PALLETE_DRAW_ELLIPSE.Height)));
+			grfx.Dispose();
 
 
 		}

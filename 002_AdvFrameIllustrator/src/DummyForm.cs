@@ -28,6 +28,7 @@ namespace AdvFrameIllustrator
         private void DummyForm_Load(object sender, EventArgs e)
         {
             tempbmp = new Bitmap(filename);
+            gtemp = Graphics.FromImage(tempbmp);
             imagedrawing();
             m_bmp = new Bitmap(PB_MAIN.Width, PB_MAIN.Height);
             // The picture box is resized to the loaded image before m_bmp is set, so the first
@@ -71,7 +72,11 @@ namespace AdvFrameIllustrator
             // loaded image in memory and marks pile up.
             g = Graphics.FromImage(m_bmp);
 
-            g.DrawString("てすとです", new Font("MS UI Gothic", 20), Brushes.Blue, new PointF((float)endp.X , (float)endp.Y));
+            using (Font font = new Font("MS UI Gothic", 20))
+            {
+                g.DrawString("てすとです", font, Brushes.Blue, new PointF((float)endp.X , (float)endp.Y));
+            }
+            g.Dispose();
 
             Point p = PB_MAIN.PointToScreen(new Point(PB_MAIN.Location.X, PB_MAIN.Location.Y));
             // DrawToBitmap renders the picture box, which paints m_bmp, back into m_bmp over the
@@ -80,8 +85,16 @@ namespace AdvFrameIllustrator
 
             tempbmp = m_bmp;
 
-            // Saving overwrites newfilename each time; Save throws if the folder does not exist.
-            m_bmp.Save(newfilename);
+            // Saving overwrites newfilename each time; a folder that does not exist or cannot be
+            // written is reported.
+            try
+            {
+                m_bmp.Save(newfilename);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text);
+            }
           
 
             PB_MAIN.Refresh();
@@ -103,6 +116,7 @@ namespace AdvFrameIllustrator
                 // nothing.
                 Rectangle r = new Rectangle(startp.X, startp.Y, endp.X - startp.X, endp.Y - startp.Y);
                 g1.DrawRectangle(pen, r);
+                g1.Dispose();
                 PB_MAIN.Invalidate();
 
             }
