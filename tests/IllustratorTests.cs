@@ -73,7 +73,7 @@ namespace AdvFrameTests
         [Fact]
         public void StartWithoutAFileAsksForTheCanvasSize()
         {
-            Answer("InitialSizeEdirot", dlg =>
+            Answer("InitialSizeEditor", dlg =>
             {
                 Get<TextBox>(dlg, "TB_WIDTH").Text = "120";
                 Get<TextBox>(dlg, "TB_HEIGHT").Text = "80";
@@ -84,7 +84,7 @@ namespace AdvFrameTests
             Assert.Equal(Color.White.ToArgb(), Get<AdvFrameDrawListClass>(form, "m_drawlist").bmp.GetPixel(60, 40).ToArgb());
             Assert.Equal("", Log(form));
 
-            Answer("InitialSizeEdirot", dlg =>
+            Answer("InitialSizeEditor", dlg =>
             {
                 Get<TextBox>(dlg, "TB_WIDTH").Text = "wide";
                 Click(dlg, "BTN_OK");

@@ -34,14 +34,12 @@ namespace AdvFrameIllustrator
          */
         public override void Draw(Graphics provided_graphics)
         {
-            Pen m_penarrow = m_settings.pen;
-
-            // Replaces the settings pen with an 8 pixel brush pen; the wider pen makes the head
+            // An 8 pixel brush pen instead of the settings pen; the wider pen makes the head
             // visible.
-            m_penarrow = new Pen(m_settings.brush, 8.0f);
-            m_penarrow.EndCap = LineCap.ArrowAnchor;
-            provided_graphics.DrawLine(m_penarrow, m_startp, m_endp);
-            m_penarrow.Dispose();
+            Pen penarrow = new Pen(m_settings.brush, 8.0f);
+            penarrow.EndCap = LineCap.ArrowAnchor;
+            provided_graphics.DrawLine(penarrow, m_startp, m_endp);
+            penarrow.Dispose();
         }
     }
 }

@@ -32,11 +32,11 @@ namespace AdvFrameIllustrator
          */
         public override void Draw(Graphics provided_graphics)
         {
-            Pen m_rectpen = new Pen(m_settings.brush, 2.0f);    // 線用のペン
+            Pen rectpen = new Pen(m_settings.brush, 2.0f);    // 線用のペン
 
             // Uses the rectangle helper, so a reversed drag still gives a positive box.
-            provided_graphics.DrawEllipse(m_rectpen, AdvFrameDrawRectClass.GetRectangle(m_startp, m_endp));
-            m_rectpen.Dispose();
+            provided_graphics.DrawEllipse(rectpen, AdvFrameDrawRectClass.GetRectangle(m_startp, m_endp));
+            rectpen.Dispose();
         }
     }
 }

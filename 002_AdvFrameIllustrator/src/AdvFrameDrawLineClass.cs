@@ -35,10 +35,10 @@ namespace AdvFrameIllustrator
         {
             // Built from the brush, not the settings pen, so the pen setting is not used for
             // lines.
-            Pen m_linepen = new Pen(m_settings.brush, 2.0f);    // 線用のペン
+            Pen linepen = new Pen(m_settings.brush, 2.0f);    // 線用のペン
 
-            provided_graphics.DrawLine(m_linepen, m_startp, m_endp);
-            m_linepen.Dispose();
+            provided_graphics.DrawLine(linepen, m_startp, m_endp);
+            linepen.Dispose();
         }
     }
 }

@@ -32,10 +32,10 @@ namespace AdvFrameIllustrator
          */
         public override void Draw(Graphics provided_graphics)
         {
-            Pen m_rectpen = new Pen(m_settings.brush, 2.0f);    // 線用のペン
+            Pen rectpen = new Pen(m_settings.brush, 2.0f);    // 線用のペン
 
-            provided_graphics.DrawRectangle(m_rectpen, GetRectangle(m_startp, m_endp));
-            m_rectpen.Dispose();
+            provided_graphics.DrawRectangle(rectpen, GetRectangle(m_startp, m_endp));
+            rectpen.Dispose();
         }
 
         /// <summary>

@@ -11,8 +11,8 @@ namespace AdvFrameIllustrator
 		public const string Base = "base";
 		public const string Line = "Line";
 		public const string Rect = "Rectangle";
-		public const string Elli = "Ellipse";
-		public const string Arro = "Arrow";
-		public const string Stam = "Stamp";
+		public const string Ellipse = "Ellipse";
+		public const string Arrow = "Arrow";
+		public const string Stamp = "Stamp";
 	}
 }

@@ -26,7 +26,7 @@ namespace AdvFrameIllustrator
         {
             InitializeComponent();
             InitializeMember();
-            InitialSizeEdirot dlg = new InitialSizeEdirot(m_settings);
+            InitialSizeEditor dlg = new InitialSizeEditor(m_settings);
             dlg.ShowDialog();
             Bitmap bmp = new Bitmap(dlg.width, dlg.height);
             Graphics g = Graphics.FromImage(bmp);
@@ -168,13 +168,13 @@ namespace AdvFrameIllustrator
             int seq = m_drawlist.max_seq + 1;
             switch (m_objname)
             {
-                case AdvFrameIllusratorName.Arro:
+                case AdvFrameIllusratorName.Arrow:
                     return new AdvFrameDrawArrowClass(seq, provided_settings, m_startp, m_endp);
                 case AdvFrameIllusratorName.Rect:
                     return new AdvFrameDrawRectClass(seq, provided_settings, m_startp, m_endp);
-                case AdvFrameIllusratorName.Elli:
+                case AdvFrameIllusratorName.Ellipse:
                     return new AdvFrameDrawEllipseClasss(seq, provided_settings, m_startp, m_endp);
-                case AdvFrameIllusratorName.Stam:
+                case AdvFrameIllusratorName.Stamp:
                     return new AdvFrameDrawStampClass(seq, provided_settings, m_startp, m_endp);
                 default:
                     return new AdvFrameDrawLineClass(seq, provided_settings, m_startp, m_endp);
@@ -220,7 +220,7 @@ namespace AdvFrameIllustrator
             m_bdown = false;
             m_endp = e.Location;
             AdvFrameDrawSettingsClass settings = m_settings;
-            if (AdvFrameIllusratorName.Stam == m_objname)
+            if (AdvFrameIllusratorName.Stamp == m_objname)
             {
                 // A stamp keeps the label it was stamped with; the series then moves on.
                 settings = new AdvFrameDrawSettingsClass(m_settings.language, new AdvFrameDrawOrderConstantStringClass(m_settings.drawstring.GetStr()), m_settings.pen, m_settings.font, m_settings.brush);
@@ -278,7 +278,7 @@ namespace AdvFrameIllustrator
 
         private void arrowAToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectObject(AdvFrameIllusratorName.Arro, AdvFrameIllustratorLogMessageIndex.ArrowIsSelected);
+            SelectObject(AdvFrameIllusratorName.Arrow, AdvFrameIllustratorLogMessageIndex.ArrowIsSelected);
         }
 
         private void rectangleRToolStripMenuItem_Click(object sender, EventArgs e)
@@ -288,12 +288,12 @@ namespace AdvFrameIllustrator
 
         private void ellipseEToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectObject(AdvFrameIllusratorName.Elli, AdvFrameIllustratorLogMessageIndex.EllipseIsSelected);
+            SelectObject(AdvFrameIllusratorName.Ellipse, AdvFrameIllustratorLogMessageIndex.EllipseIsSelected);
         }
 
         private void stampSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectObject(AdvFrameIllusratorName.Stam, AdvFrameIllustratorLogMessageIndex.ConstantIsSelected);
+            SelectObject(AdvFrameIllusratorName.Stamp, AdvFrameIllustratorLogMessageIndex.ConstantIsSelected);
         }
 
         private void settingsSToolStripMenuItem_Click(object sender, EventArgs e)

@@ -62,15 +62,15 @@ namespace AdvFrameIllustrator
             // Index 2 to 10 must exist in the "constant" message set for the chosen language, or
             // the caption lookups fail.
             AdvFrameIllustratorMessengerClass messenger = new AdvFrameIllustratorMessengerClass(m_settings.language, "constant");
-            this.Text = messenger[2];
-            GB_APPLICATION.Text = messenger[3];
-            LBL_LANGUAGE.Text = messenger[4];
-            GB_OBJ.Text = messenger[5];
-            LBL_FONT.Text = messenger[6];
-            LBL_COLOR.Text = messenger[7];
-            GB_STAMP.Text = messenger[8];
-            LBL_STAMPTYPE.Text = messenger[9];
-            LBL_STAMPSTRING.Text = messenger[10];
+            this.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingsFormTitle];
+            GB_APPLICATION.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingsFormGroupBoxApplicationTitle];
+            LBL_LANGUAGE.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingsFormLabelLanguageTitle];
+            GB_OBJ.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingsFormGroupBoxDrawingTitle];
+            LBL_FONT.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingsFormLabelFontTitle];
+            LBL_COLOR.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingsFormLabelColorTitle];
+            GB_STAMP.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingsFormGroupBoxStampTitle];
+            LBL_STAMPTYPE.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingFormLabelStampTypeTitle];
+            LBL_STAMPSTRING.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SettingFormLabelStampStringTitle];
         }
 
         #region list setting

@@ -454,8 +454,7 @@ namespace AdvFrameIllustrator
 			ReflectSettings();
 			SetCBWidth();
 			// Casting to int truncates fractional widths, so a pen width of 2.7 shows as "2".
-			int i = (int)m_settings.pen.Width;
-			CB_WIDTH.Text = i.ToString();
+			CB_WIDTH.Text = ((int)m_settings.pen.Width).ToString();
 			Reflect();
 		}
 
@@ -529,10 +528,10 @@ namespace AdvFrameIllustrator
 		private void ReflectSettings()
 		{
 			// Title text comes from the messenger in the settings language, from the "constant"
-			// set, at index 1.
+			// set, under its title index.
 			AdvFrameIllustratorMessengerClass msger = 
 				new AdvFrameIllustratorMessengerClass(m_settings.language,"constant");
-			this.Text = msger[1];
+			this.Text = msger[AdvFrameIllustratorConstantMessageIndex.ColorPalleteFormTitleString];
 		}
 
 		private void BTN_CANCEL_Click(object sender, System.EventArgs e)

@@ -51,10 +51,8 @@ namespace AdvFrameIllustrator
 
         private void imagedrawing()
         {
-            int wh = tempbmp.Width;
-            int ht = tempbmp.Height;
-            PB_MAIN.Width  = wh;
-            PB_MAIN.Height = ht;
+            PB_MAIN.Width  = tempbmp.Width;
+            PB_MAIN.Height = tempbmp.Height;
        }
 
         private void PB_MAIN_MouseDown(object sender, MouseEventArgs e)
@@ -74,7 +72,7 @@ namespace AdvFrameIllustrator
 
             using (Font font = new Font("MS UI Gothic", 20))
             {
-                g.DrawString("てすとです", font, Brushes.Blue, new PointF((float)endp.X , (float)endp.Y));
+                g.DrawString("てすとです", font, Brushes.Blue, new PointF(endp.X , endp.Y));
             }
             g.Dispose();
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace AdvFrameIllustrator
 {
-    public partial class InitialSizeEdirot : Form
+    public partial class InitialSizeEditor : Form
     {
         private AdvFrameDrawSettingsClass m_settings;
         private int m_width;
@@ -36,7 +36,7 @@ namespace AdvFrameIllustrator
         /// Dialog for the initial canvas size. Width and height start at 300 each and keep that
         /// default unless OK parses both boxes.
         /// </summary>
-        public InitialSizeEdirot(AdvFrameDrawSettingsClass provided_settings)
+        public InitialSizeEditor(AdvFrameDrawSettingsClass provided_settings)
         {
             m_settings = provided_settings;
             InitializeComponent();
@@ -44,7 +44,7 @@ namespace AdvFrameIllustrator
             m_height = 300;
         }
 
-        private void InitialSizeEdirot_Load(object sender, EventArgs e)
+        private void InitialSizeEditor_Load(object sender, EventArgs e)
         {
             TB_WIDTH.Text = m_width.ToString();
             TB_HEIGHT.Text = m_height.ToString();

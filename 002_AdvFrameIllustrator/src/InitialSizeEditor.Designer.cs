@@ -1,6 +1,6 @@
 namespace AdvFrameIllustrator
 {
-    partial class InitialSizeEdirot
+    partial class InitialSizeEditor
     {
         /// <summary>
         /// 必要なデザイナ変数です。
@@ -80,7 +80,7 @@ namespace AdvFrameIllustrator
             this.BTN_OK.UseVisualStyleBackColor = true;
             this.BTN_OK.Click += new System.EventHandler(this.BTN_OK_Click);
             // 
-            // InitialSizeEdirot
+            // InitialSizeEditor
             // 
             this.AcceptButton = this.BTN_OK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -93,13 +93,13 @@ namespace AdvFrameIllustrator
             this.Controls.Add(this.LBL_WIDTH);
             this.Controls.Add(this.TB_WIDTH);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.Name = "InitialSizeEdirot";
+            this.Name = "InitialSizeEditor";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "InitialSizeEdirot";
+            this.Text = "InitialSizeEditor";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.InitialSizeEdirot_Load);
+            this.Load += new System.EventHandler(this.InitialSizeEditor_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
