@@ -215,21 +215,6 @@ namespace AdvFrame
 		}
 
 		// ------ インタフェイス ------
-		public string[] ToTiteStringArray()
-		{
-			string[] my_array  = null;
-
-			if( null != m_element )
-			{
-				my_array = new string[ m_element.Length ];
-				for( int i=0; i<m_element.Length; i++ )
-				{
-					my_array[ i ] = m_element[ i ].title;
-				}
-			}
-			return my_array;
-		}
-
 		/// <summary>
 		/// Matches are collected in a new list. For "seq" and "dispseq", int.Parse throws on text
 		/// that is not a number. For "title", the match is a substring test, so "Intro" matches
@@ -365,7 +350,7 @@ namespace AdvFrame
 			if( null != m_element )
 			{
 				my_array = new TreeNode[ m_element.Length ];
-				string[] my_titlestring_array = this.ToTiteStringArray();
+				string[] my_titlestring_array = this.ToTitleStringArray();
 
 				for( int i=0; i<m_element.Length; i++ )
 				{
@@ -623,14 +608,14 @@ namespace AdvFrame
 			}
 			else
 			{
-				AdvFxElementClass[] my_new_tsuikuroponrist = new AdvFxElementClass[ m_element.Length + 1 ];
+				AdvFxElementClass[] my_new_elementlist = new AdvFxElementClass[ m_element.Length + 1 ];
 
 				for( int i=0; i<m_element.Length; i++ )
 				{
-					my_new_tsuikuroponrist[ i ] = m_element[ i ];
+					my_new_elementlist[ i ] = m_element[ i ];
 				}
-				my_new_tsuikuroponrist[ my_new_tsuikuroponrist.Length - 1 ] = provided_obj;
-				m_element = my_new_tsuikuroponrist;
+				my_new_elementlist[ my_new_elementlist.Length - 1 ] = provided_obj;
+				m_element = my_new_elementlist;
 			}
 			Sort();
 		}

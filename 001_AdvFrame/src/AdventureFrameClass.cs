@@ -160,7 +160,7 @@ namespace AdvFrame
               }
             else
               {
-                string bottolenek
+                string inner_str
                   = str_buffer.Substring(index1 + StartMark.Length,
                                          index2 - index1 - StartMark.Length);
                 str_buffer = str_buffer.Substring(index2 + EndMark.Length);
@@ -168,7 +168,7 @@ namespace AdvFrame
                 if(null == return_array)
                   {
                     return_array = new string[1];
-                    return_array[0] = bottolenek;
+                    return_array[0] = inner_str;
                   }
                 else
                   {
@@ -177,7 +177,7 @@ namespace AdvFrame
                       {
                         exchange_array[i] = return_array[i];
                       }
-                    exchange_array[exchange_array.Length - 1] = bottolenek;
+                    exchange_array[exchange_array.Length - 1] = inner_str;
                     return_array = exchange_array;
                   }
               }

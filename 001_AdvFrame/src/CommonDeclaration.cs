@@ -1361,7 +1361,7 @@ namespace AdvFrame {
 		/// <summary>
 		///足し算3「図示者リスト項目追加」
 		/// </summary>
-		public static AdvFxElementClass operator + (AdvFxElementClass provided_element, IllustrationElementClass providded_illustrationelement) {
+		public static AdvFxElementClass operator + (AdvFxElementClass provided_element, IllustrationElementClass provided_illustrationelement) {
 			// IllustrationElementListClass + changes the shared illustration list in place and
 			// returns it, so provided_element sees the added illustration as well. A null
 			// illustlist makes this throw.
@@ -1369,7 +1369,7 @@ namespace AdvFrame {
 				provided_element.seq, provided_element.dispseq, provided_element.title,
 				provided_element.level, provided_element.linked,
 				provided_element.actionlist, provided_element.resultlist,
-				provided_element.illustlist + providded_illustrationelement,
+				provided_element.illustlist + provided_illustrationelement,
 				provided_element.outerlinklist
 			);
 		}

@@ -116,24 +116,24 @@ namespace AdvFrame
             // Captions come from the "constant" message table for the configured language, looked
             // up by index.
             AdvFrameMessengerClass messenger_form = new AdvFrameMessengerClass(this.m_settings.language, "constant");
-            this.Text = messenger_form[24];
-            this.LBL_TITLE_TITLE.Text = messenger_form[25];
-            this.LBL_LEVEL.Text = messenger_form[26];
-            this.ResultジャンプGToolStripMenuItem.Text = messenger_form[54];
-            this.Result追加AToolStripMenuItem.Text = messenger_form[55];
-            this.Result変更MToolStripMenuItem.Text = messenger_form[56];
-            this.Result削除DToolStripMenuItem.Text = messenger_form[57];
-            this.Result並べ替えSToolStripMenuItem.Text = messenger_form[58];
-            this.OuterLink追加AToolStripMenuItem.Text = messenger_form[59];
-            this.OuterLink変更MToolStripMenuItem.Text = messenger_form[60];
-            this.OuterLink削除DToolStripMenuItem.Text = messenger_form[61];
-            this.OuterLink並べ替えSToolStripMenuItem.Text = messenger_form[62];
-            this.Image追加AToolStripMenuItem.Text = messenger_form[63];
-            this.Image変更MToolStripMenuItem.Text = messenger_form[64];
-            this.Image削除DToolStripMenuItem.Text = messenger_form[65];
-            this.ImageキャプチャCToolStripMenuItem.Text = messenger_form[74];
-            this.ImageフォームキャプチャFToolStripMenuItem.Text = messenger_form[75];
-            this.Image開くOToolStripMenuItem.Text = messenger_form[108];
+            this.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormTitle];
+            this.LBL_TITLE_TITLE.Text = messenger_form[AdvFrameConstantMessageClass.DocumentTitleTitle];
+            this.LBL_LEVEL.Text = messenger_form[AdvFrameConstantMessageClass.DocumentLevelTitle];
+            this.ResultジャンプGToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormResultContextJumpMenuTitle];
+            this.Result追加AToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormResultContextAddMenuTitle];
+            this.Result変更MToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormResultContextModifyMenuTitle];
+            this.Result削除DToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormResultContextDeleteMenuTitle];
+            this.Result並べ替えSToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormResultContextSortMenuTitle];
+            this.OuterLink追加AToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormOuterLinkContextAddMenuTitle];
+            this.OuterLink変更MToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormOuterLinkContextModifyMenuTitle];
+            this.OuterLink削除DToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormOuterLinkContextDeleteMenuTitle];
+            this.OuterLink並べ替えSToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormOuterLinkContextSortMenuTitle];
+            this.Image追加AToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormImageContextAddMenuTitle];
+            this.Image変更MToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormImageContextModifyMenuTitle];
+            this.Image削除DToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormImageContextDeleteMenuTitle];
+            this.ImageキャプチャCToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormImageContextCaptureScreenMenuTitle];
+            this.ImageフォームキャプチャFToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormImageContextCaptureFormMenuTitle];
+            this.Image開くOToolStripMenuItem.Text = messenger_form[AdvFrameConstantMessageClass.DocumentFormOpenImage];
             // Only the action text box follows the configured font and color. The other controls
             // keep the fonts set in InitializeComponent.
             this.TB_ACTION.Font = this.m_settings.font;
@@ -230,7 +230,7 @@ namespace AdvFrame
                     }
                     catch
                     {
-                        ((AdvFrameMDIParent)this.Parent.Parent).LogOut(44);
+                        ((AdvFrameMDIParent)this.Parent.Parent).LogOut(AdvFrameLogMessageClass.LoadingImageFileFailed);
                     }
                 }
                 else
@@ -502,7 +502,7 @@ namespace AdvFrame
             // than appended to. An empty file name leaves the list empty, which removes the image;
             // the delete item relies on this.
             IllustrationElementListClass illustlist = new IllustrationElementListClass();
-            IllustrationElementClass illust_una;
+            IllustrationElementClass new_illust;
             if ("" != provided_filename)
             {
                 if (true == provided_bimport)
@@ -514,11 +514,11 @@ namespace AdvFrame
                 // The new entry takes the next sequence numbers after the current list's maxima.
                 // It stores only the file name under "../images/", matching the prefix that
                 // ReflectControl strips.
-                illust_una = new IllustrationElementClass(this.m_element.illustlist.max_seq + 1,
+                new_illust = new IllustrationElementClass(this.m_element.illustlist.max_seq + 1,
                                                              this.m_element.illustlist.max_dispseq + 1,
                                                              "",
                                                              "../images/" + Path.GetFileName(provided_filename));
-                illustlist = illustlist + illust_una;
+                illustlist = illustlist + new_illust;
             }
             AdvFxElementClass new_element = null;
             new_element = new AdvFxElementClass(this.m_element.seq, this.m_element.dispseq, this.m_element.title, this.m_element.level, this.m_element.linked,
@@ -574,11 +574,11 @@ namespace AdvFrame
             {
                 // Import is skipped here because the capture already produced the file.
                 this.SetImageFile(provided_filename, false);
-                ((AdvFrameMDIParent)this.Parent.Parent).LogOut(32);
+                ((AdvFrameMDIParent)this.Parent.Parent).LogOut(AdvFrameLogMessageClass.CaptureSucceeded);
             }
             else
             {
-                ((AdvFrameMDIParent)this.Parent.Parent).LogOut(31);
+                ((AdvFrameMDIParent)this.Parent.Parent).LogOut(AdvFrameLogMessageClass.CaptureFailed);
             }
         }
 
@@ -600,7 +600,7 @@ namespace AdvFrame
             }
             catch
             {
-                ((AdvFrameMDIParent)this.Parent.Parent).LogOut(45);
+                ((AdvFrameMDIParent)this.Parent.Parent).LogOut(AdvFrameLogMessageClass.OpeningImageFileFailed);
             }
         }
 

@@ -176,9 +176,9 @@ namespace AdvFrame
 			AdvFrame.AdvFrameLog.AdvFrameMessengerClass	messenger  =new AdvFrame.AdvFrameLog.AdvFrameMessengerClass(m_settings.language , "constant"  );
 			// Title reads the keyword then the hit count, so call this after SetMembers for the
 			// count to match the current list.
-			this.Text = messenger[39] + m_keyword + "  " + messenger[40] + objlength.ToString();
+			this.Text = messenger[AdvFrame.AdvFrameLog.AdvFrameConstantMessageClass.FindOutFormKeywordTitle] + m_keyword + "  " + messenger[AdvFrame.AdvFrameLog.AdvFrameConstantMessageClass.FindOutFormCasesTitle] + objlength.ToString();
 
-			jumpGToolStripMenuItem.Text = messenger[53];
+			jumpGToolStripMenuItem.Text = messenger[AdvFrame.AdvFrameLog.AdvFrameConstantMessageClass.FindOutFormContextJumpMenuTitle];
 		}
 
 		private void FindOutForm_Load(object sender, EventArgs e)

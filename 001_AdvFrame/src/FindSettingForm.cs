@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AdvFrame.AdvFrameLog;
+using AdvFrame.FormDefinition;
 
 namespace AdvFrame
 {
@@ -270,15 +271,15 @@ namespace AdvFrame
             // to 49 belong to this dialog.
             AdvFrameMessengerClass constant = new AdvFrameMessengerClass(m_settings.language, "constant");
 
-            this.Text = constant[41];
-            LBL_KEYWORD.Text = constant[42];
-            LBL_PROJECT.Text = constant[43];
-            LBL_TARGET.Text = constant[44];
-            CB_ELEMENTTITLE.Text = constant[45];
-            CB_ACTION.Text = constant[46];
-            CB_RESULT.Text = constant[47];
-            CB_OUTERLINK.Text = constant[48];
-            CB_ILLUST.Text = constant[49];
+            this.Text = constant[AdvFrameConstantMessageClass.FindSettingFormTitle];
+            LBL_KEYWORD.Text = constant[AdvFrameConstantMessageClass.FindSettingKeywordTitle];
+            LBL_PROJECT.Text = constant[AdvFrameConstantMessageClass.FindSettingProjectTitle];
+            LBL_TARGET.Text = constant[AdvFrameConstantMessageClass.FindSettingTargetTitle];
+            CB_ELEMENTTITLE.Text = constant[AdvFrameConstantMessageClass.FindSettingElementTitleTitle];
+            CB_ACTION.Text = constant[AdvFrameConstantMessageClass.FindSettingActionTitle];
+            CB_RESULT.Text = constant[AdvFrameConstantMessageClass.FindSettingResultTitle];
+            CB_OUTERLINK.Text = constant[AdvFrameConstantMessageClass.FindSettingOuterLinkTitle];
+            CB_ILLUST.Text = constant[AdvFrameConstantMessageClass.FindSettingIllustTitle];
         }
         #endregion
         
@@ -399,11 +400,11 @@ namespace AdvFrame
 
             switch(GetSelectedLevel())
             {
-                case 1:
+                case ProjectTree.ProjectLevel:
                     target = TargetIsProject;
                     break;
 
-                case 2:
+                case ProjectTree.FolderLevel:
                     target = TargetIsFolder;
                     seq = GetSelectedTVAddress();
                     // seq[1] is the folder's position under the root, so the folder list order

@@ -452,13 +452,13 @@ namespace AdvFrame
 		/// <summary>
 		/// Each chapter makes its own seq-named subfolder under this folder.
 		/// </summary>
-		public void GenerateFile( string provided_flder, Encoding provided_encoding, string provided_stylesheet )
+		public void GenerateFile( string provided_folder, Encoding provided_encoding, string provided_stylesheet )
 		{
 			if( null != m_folder )
 			{
 				for( int i=0; i<m_folder.Length; i++ )
 				{
-					m_folder[ i ].GenerateFile( provided_flder, provided_encoding, provided_stylesheet );
+					m_folder[ i ].GenerateFile( provided_folder, provided_encoding, provided_stylesheet );
 				}
 			}
 		}
@@ -665,16 +665,16 @@ namespace AdvFrame
 			{
 				if( 1 < m_folder.Length )
 				{
-					AdvFolderClass[] my_folder_recturn = new AdvFolderClass[ m_folder.Length ];
+					AdvFolderClass[] my_folder_return = new AdvFolderClass[ m_folder.Length ];
 					int indexnum = 1;
 
 					for( int i=0; i<m_folder.Length; i++ )
 					{
 						AdvFolderClass my_folder = new AdvFolderClass( m_folder[ i ].seq , indexnum , m_folder[ i ].title , m_folder[ i ].elementlist );
-						my_folder_recturn[ i ] = my_folder;
+						my_folder_return[ i ] = my_folder;
 						indexnum ++;
 					}
-					m_folder = my_folder_recturn;
+					m_folder = my_folder_return;
 				}
 			}	
 		}

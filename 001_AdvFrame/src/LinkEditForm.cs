@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AdvFrame.AdvFrameLog;
+using AdvFrame.FormDefinition;
 
 namespace AdvFrame
 {
@@ -129,9 +130,9 @@ namespace AdvFrame
         {
             AdvFrameMessengerClass constant = new AdvFrameMessengerClass(m_settings.language, "constant");
 
-            this.Text = constant[27];
-            LBL_TITLE.Text = constant[28];
-            LBL_LINK.Text = constant[29];
+            this.Text = constant[AdvFrameConstantMessageClass.LinkEditFormTitle];
+            LBL_TITLE.Text = constant[AdvFrameConstantMessageClass.LinkEditTitleTitle];
+            LBL_LINK.Text = constant[AdvFrameConstantMessageClass.LinkEditLinkTitle];
         }
         #endregion
         
@@ -231,7 +232,7 @@ namespace AdvFrame
 
             // Only level 3, a page, can be linked. Returning without Close() still ends a modal
             // dialog because BTN_OK carries DialogResult.OK, and result is then null.
-            if(3 != level)
+            if(ProjectTree.ElementLevel != level)
             {
 				result = null;
                 return;

@@ -109,7 +109,7 @@ namespace AdvFrame
             AdvFrame.AdvFrameLog.AdvFrameMessengerClass messenger = new AdvFrame.AdvFrameLog.AdvFrameMessengerClass(m_settings.language, "constant");
 
             // Window title comes from entry 30 of the "constant" messages in the chosen language.
-            this.Text = messenger[30];
+            this.Text = messenger[AdvFrame.AdvFrameLog.AdvFrameConstantMessageClass.OrderEditFormTitle];
         }
     }
 }

@@ -10,6 +10,7 @@ using System.Web;
 
 using AdvFrame.AdvFrameDefinition;
 using AdvFrame.AdvFrameLog;
+using AdvFrame.FormDefinition;
 
 namespace AdvFrame
 {
@@ -19,7 +20,7 @@ namespace AdvFrame
         private const string FolderCopying = "foldercopying";
         private const string ElementCopying = "elementcopying";
 
-        private ImeMode m_translate_imenode;
+        private ImeMode m_translate_imemode;
 
         private bool m_projectexpanded = false;
         private bool[] m_folderexpanded;
@@ -306,13 +307,13 @@ namespace AdvFrame
 
             switch(this.GetSelectedLevel())
             {
-                case 1:
+                case ProjectTree.ProjectLevel:
                     seqaddress = new AdvFrameSeqAddressClass(0);
                     cursortrue = true;
 
                     break;
 
-                case 2:
+                case ProjectTree.FolderLevel:
                     addr = this.GetSelectedTVAddress();
 
 					// addr[0] is always the project node, so addr[1] is the folder index and
@@ -325,7 +326,7 @@ namespace AdvFrame
 
                     break;
 
-                case 3:
+                case ProjectTree.ElementLevel:
                     addr = this.GetSelectedTVAddress();
 
                     AdvFolderClass folder = m_project.folderlist.folder[addr[1]];
@@ -375,7 +376,7 @@ namespace AdvFrame
 
             switch(this.GetSelectedLevel())
             {
-                case 3:
+                case ProjectTree.ElementLevel:
                     ページPToolStripMenuItem.Enabled = true;
                     ページ削除DToolStripMenuItem.Enabled = true;
 
@@ -385,7 +386,7 @@ namespace AdvFrame
 
                     break;
 
-                case 2:
+                case ProjectTree.FolderLevel:
                     ページPToolStripMenuItem.Enabled = true;
                     ページ追加AToolStripMenuItem.Enabled = true;
 
@@ -405,7 +406,7 @@ namespace AdvFrame
 
                     break;
 
-                case 1:
+                case ProjectTree.ProjectLevel:
                     selectStyleYToolStripMenuItem.Enabled = true;
                     changeRootToolStripMenuItem.Enabled = true;
 
@@ -422,7 +423,7 @@ namespace AdvFrame
 
             // The IME is switched off while the menu is open so its access keys are read as keys,
             // and the Closed handler restores the saved mode.
-            m_translate_imenode = TV_PROJECT.ImeMode;
+            m_translate_imemode = TV_PROJECT.ImeMode;
             TV_PROJECT.ImeMode = ImeMode.Off;
         }
 
@@ -471,7 +472,7 @@ namespace AdvFrame
 
             switch(this.GetSelectedLevel())
             {
-                case 2:
+                case ProjectTree.FolderLevel:
                     addr = this.GetSelectedTVAddress();
 
                     AdvFolderClass folder = m_project.folderlist.folder[addr[1]];
@@ -517,7 +518,7 @@ namespace AdvFrame
 
             switch(this.GetSelectedLevel())
             {
-                case 2:
+                case ProjectTree.FolderLevel:
                     addr = this.GetSelectedTVAddress();
 
                     AdvFolderClass folder = m_project.folderlist.folder[addr[1]];
@@ -547,7 +548,7 @@ namespace AdvFrame
 
             switch(this.GetSelectedLevel())
             {
-                case 3:
+                case ProjectTree.ElementLevel:
                     addr = this.GetSelectedTVAddress();
 
                     AdvFolderClass folder = m_project.folderlist.folder[addr[1]];
@@ -615,9 +616,9 @@ namespace AdvFrame
         {
             switch(this.GetSelectedLevel())
             {
-                case 1:
-                case 2:
-                case 3:
+                case ProjectTree.ProjectLevel:
+                case ProjectTree.FolderLevel:
+                case ProjectTree.ElementLevel:
                     TV_PROJECT.SelectedNode.BeginEdit();
                     break;
             }
@@ -652,7 +653,7 @@ namespace AdvFrame
 
                     switch(this.GetSelectedLevel())
                     {
-                        case 1:
+                        case ProjectTree.ProjectLevel:
                             // Renaming the project also renames its lock file, which is named
                             // after the project in the root folder, so the old file is deleted and
                             // a new one created.
@@ -663,7 +664,7 @@ namespace AdvFrame
 
                             break;
 
-                        case 2:
+                        case ProjectTree.FolderLevel:
                             addr = this.GetSelectedTVAddress();
 
                             AdvFolderClass folder = m_project.folderlist.folder[addr[1]];
@@ -673,7 +674,7 @@ namespace AdvFrame
 
                             break;
 
-                        case 3:
+                        case ProjectTree.ElementLevel:
                             addr = this.GetSelectedTVAddress();
 
                             folder = m_project.folderlist.folder[addr[1]];
@@ -710,7 +711,7 @@ namespace AdvFrame
 
             if(null != address)
             {
-                if(3 == address.Length)
+                if(ProjectTree.ElementLevel == address.Length)
                 {
                     trans = null;
                     trans = new AdventureFrameTransObjectClass("folderindex", address[1].ToString());
@@ -749,7 +750,7 @@ namespace AdvFrame
 
             switch(this.GetSelectedLevel())
             {
-                case 2:
+                case ProjectTree.FolderLevel:
                     addr = this.GetSelectedTVAddress();
 
                     // OrderEdit returns null when the user cancels, and the project is then left
@@ -768,7 +769,7 @@ namespace AdvFrame
 
                     break;
 
-                case 3:
+                case ProjectTree.ElementLevel:
                     addr = this.GetSelectedTVAddress();
 
                     AdvFolderClass folder = m_project.folderlist.folder[addr[1]];
@@ -824,7 +825,7 @@ namespace AdvFrame
 
             switch(this.GetSelectedLevel())
             {
-                case 2:
+                case ProjectTree.FolderLevel:
                     addr = this.GetSelectedTVAddress();
 
                     m_copyfolder = m_project.folderlist.folder[addr[1]];
@@ -833,7 +834,7 @@ namespace AdvFrame
 
                     break;
 
-                case 3:
+                case ProjectTree.ElementLevel:
                     addr = this.GetSelectedTVAddress();
 
                     AdvFolderClass folder = m_project.folderlist.folder[addr[1]];
@@ -866,7 +867,7 @@ namespace AdvFrame
 
             switch(this.GetSelectedLevel())
             {
-                case 1:
+                case ProjectTree.ProjectLevel:
                     switch(m_copystatus)
                     {
                         case FolderCopying:
@@ -888,7 +889,7 @@ namespace AdvFrame
 
                 // This case assumes a page is on the clipboard; the menu enables paste here only
                 // when m_copystatus is ElementCopying.
-                case 2:
+                case ProjectTree.FolderLevel:
 
                     addr = this.GetSelectedTVAddress();
 
@@ -1086,7 +1087,7 @@ namespace AdvFrame
         /// </summary>
         private void contextMenuStripProject_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
-            TV_PROJECT.ImeMode = m_translate_imenode;
+            TV_PROJECT.ImeMode = m_translate_imemode;
         }
 
         protected override void Dispose(bool disposing)

@@ -82,10 +82,10 @@ namespace AdvFrame
 		{
 			m_settings = provided_settings;
 			AdvFrame.AdvFrameLog.AdvFrameMessengerClass	messenger  =new AdvFrame.AdvFrameLog.AdvFrameMessengerClass(m_settings.language , "constant"  );
-			this.Text = messenger[34];
+			this.Text = messenger[AdvFrame.AdvFrameLog.AdvFrameConstantMessageClass.RelationFormTitle];
 
-			RelationPrevjumpGToolStripMenuItem	.Text	=	messenger[89] ;
-			RelationNextjumpGToolStripMenuItem	.Text	=	messenger[90] ;
+			RelationPrevjumpGToolStripMenuItem	.Text	=	messenger[AdvFrame.AdvFrameLog.AdvFrameConstantMessageClass.RelationFormPrevContextJumpMenuTitle] ;
+			RelationNextjumpGToolStripMenuItem	.Text	=	messenger[AdvFrame.AdvFrameLog.AdvFrameConstantMessageClass.RelationFormNextContextJumpMenuTitle] ;
 		}
 
 		void

@@ -43,7 +43,7 @@ namespace AdvFrame
         private void ReflectSettings()
         {
             AdvFrameMessengerClass p_message = new AdvFrameMessengerClass(m_settings.language, "constant");
-            this.Text = p_message[85];
+            this.Text = p_message[AdvFrameConstantMessageClass.SelectStyleFormTitle];
         }
 
         private void SelectStyleForm_Load(object sender, EventArgs e)

@@ -182,19 +182,19 @@ namespace AdvFrame {
 			// Captions come from the message table for the language stored when the dialog opened.
 			// A language picked here does not relabel this dialog.
 			AdvFrameLog.AdvFrameMessengerClass messenger	= new AdvFrameLog.AdvFrameMessengerClass(m_settings.language,"constant");
-			this.Text = messenger[35];
-			LBL_LANGUAGE.Text = messenger[36];
-			LBL_ENCODE.Text = messenger[37];
-			LBL_LEVEL.Text = messenger[38];
-			GB_APPLICATION.Text = messenger[94];
-			GB_PUBLISH.Text = messenger[95];
-			GB_NEWPAGE.Text = messenger[96];
+			this.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormTitle];
+			LBL_LANGUAGE.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormLanguageTitle];
+			LBL_ENCODE.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormEncodeTitle];
+			LBL_LEVEL.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormLevelTitle];
+			GB_APPLICATION.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormApplicationGroupBoxTitle];
+			GB_PUBLISH.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormPublishingGroupBoxTitle];
+			GB_NEWPAGE.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormNewPageGroupBoxTitle];
 			// The new-page level label shares text 38 with the main level label.
-			LBL_NEWLEVEL.Text = messenger[38];
-			CB_CLEANUP.Text = messenger[99];
-			LBL_FONT.Text = messenger[103];
-			GB_CAPTURE.Text = messenger[104];
-			LBL_STARTCOUNT.Text = messenger[105];//ダイアログテキスト
+			LBL_NEWLEVEL.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormLevelTitle];
+			CB_CLEANUP.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormCleanUpTitle];
+			LBL_FONT.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormFontTitle];
+			GB_CAPTURE.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormCaptureGroupBoxTitle];
+			LBL_STARTCOUNT.Text = messenger[AdvFrameLog.AdvFrameConstantMessageClass.SettingsFormStartCountTitle];//ダイアログテキスト
 		}
 
 		private void BTN_OK_Click(object sender, System.EventArgs e) {
