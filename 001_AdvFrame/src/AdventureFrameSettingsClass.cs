@@ -124,9 +124,7 @@ namespace AdvFrame
         /// </summary>
         public static string GetEncodingNameForDocType(Encoding provided_encode)
         {
-            string webstr = provided_encode.WebName;
-
-            switch (webstr)
+            switch (provided_encode.WebName)
             {
                 case AdventureFrameSettingsClass.Utf8:
                     return "UTF-8";

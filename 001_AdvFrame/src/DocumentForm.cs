@@ -520,11 +520,8 @@ namespace AdvFrame
                                                              "../images/" + Path.GetFileName(provided_filename));
                 illustlist = illustlist + new_illust;
             }
-            AdvFxElementClass new_element = null;
-            new_element = new AdvFxElementClass(this.m_element.seq, this.m_element.dispseq, this.m_element.title, this.m_element.level, this.m_element.linked,
-                                                 this.m_element.actionlist, this.m_element.resultlist, illustlist, this.m_element.outerlinklist);
-            
-            this.m_element = new_element;
+            this.m_element = new AdvFxElementClass(this.m_element.seq, this.m_element.dispseq, this.m_element.title, this.m_element.level, this.m_element.linked,
+                                                   this.m_element.actionlist, this.m_element.resultlist, illustlist, this.m_element.outerlinklist);
             ((AdvFrameMDIParent)this.Parent.Parent).SetElement(this.m_element);
         }
 

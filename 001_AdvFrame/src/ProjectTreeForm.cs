@@ -713,7 +713,6 @@ namespace AdvFrame
             {
                 if(ProjectTree.ElementLevel == address.Length)
                 {
-                    trans = null;
                     trans = new AdventureFrameTransObjectClass("folderindex", address[1].ToString());
                     translist += trans;
 

@@ -74,9 +74,7 @@ namespace AdvFrameIllustrator
             }
 
             // Equal coordinates give zero width or height.
-            Rectangle rtn_rect = new Rectangle(sx, sy, (ex - sx), (ey - sy));
-
-            return rtn_rect;
+            return new Rectangle(sx, sy, (ex - sx), (ey - sy));
         }
     }
 }

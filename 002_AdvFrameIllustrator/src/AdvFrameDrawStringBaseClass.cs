@@ -74,8 +74,7 @@ namespace AdvFrameIllustrator
 
         public string GetStr()
         {
-            string rtn_str = stampstr;
-            return rtn_str;
+            return stampstr;
         }
 
         public string[] GetStrArray()
