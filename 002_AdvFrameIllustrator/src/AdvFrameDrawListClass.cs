@@ -232,13 +232,13 @@ namespace AdvFrameIllustrator
             {
                 if (1 < m_drawelement.Length)
                 {
-                    bool checkinf = true;   // 入れ替えがあった場合はまだソートが必要
+                    bool swapflag = true;   // 入れ替えがあった場合はまだソートが必要
 
                     // Repeats passes until one makes no swap; equal seqs are never swapped, so
                     // their order stays.
-                    while (checkinf)
+                    while (swapflag)
                     {
-                        checkinf = false;
+                        swapflag = false;
 
                         for (int i = 0; i < m_drawelement.Length - 1; i++)
                         {
@@ -249,7 +249,7 @@ namespace AdvFrameIllustrator
                                 m_drawelement[i] = m_drawelement[i + 1];
                                 m_drawelement[i + 1] = tmp_element;
 
-                                checkinf = true;
+                                swapflag = true;
                             }
                         }
                     }

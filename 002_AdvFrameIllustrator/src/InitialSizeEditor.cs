@@ -54,10 +54,10 @@ namespace AdvFrameIllustrator
 
         private void ReflectSettings()
         {
-            AdvFrameIllustratorMessengerClass messege = new AdvFrameIllustratorMessengerClass(m_settings.language, AdvFrameIllustratorMessengerClass.Constant);
-            this.Text = messege[AdvFrameIllustratorConstantMessageIndex.SizeEditorFormTitle];
-            LBL_WIDTH.Text = messege[AdvFrameIllustratorConstantMessageIndex.SizeEditorFormLabelWidthTitle];
-            LBL_HEIGHT.Text = messege[AdvFrameIllustratorConstantMessageIndex.SizeEditorFormLabelHeightTitle];
+            AdvFrameIllustratorMessengerClass messenger = new AdvFrameIllustratorMessengerClass(m_settings.language, AdvFrameIllustratorMessengerClass.Constant);
+            this.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SizeEditorFormTitle];
+            LBL_WIDTH.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SizeEditorFormLabelWidthTitle];
+            LBL_HEIGHT.Text = messenger[AdvFrameIllustratorConstantMessageIndex.SizeEditorFormLabelHeightTitle];
         }
 
         /// <summary>
@@ -67,8 +67,8 @@ namespace AdvFrameIllustrator
         /// </summary>
         private void BTN_OK_Click(object sender, EventArgs e)
         {
-            AdvFrameIllustratorMessengerClass messege = new AdvFrameIllustratorMessengerClass(m_settings.language, AdvFrameIllustratorMessengerClass.Log);
-            m_message = messege[AdvFrameIllustratorLogMessageIndex.Nothing];
+            AdvFrameIllustratorMessengerClass messenger = new AdvFrameIllustratorMessengerClass(m_settings.language, AdvFrameIllustratorMessengerClass.Log);
+            m_message = messenger[AdvFrameIllustratorLogMessageIndex.Nothing];
 
             bool success = true;
             try
@@ -85,7 +85,7 @@ namespace AdvFrameIllustrator
             {
                 m_width = 300;
                 m_height = 300;
-                m_message = messege[AdvFrameIllustratorLogMessageIndex.EdittingSizeError];
+                m_message = messenger[AdvFrameIllustratorLogMessageIndex.EdittingSizeError];
             }
 
             // Closing is the only way out because the control box is hidden; BTN_OK also carries
